@@ -57,5 +57,31 @@ namespace BelbeTix.Controls
                 return myAcc.GetExcuteScalar(SQL, i);
         }
 
+        /// <summary>
+        /// The same three with values for the '?' placeholders of the SQL, in order.
+        /// </summary>
+        public DataSet GetDataSet(string sql, object[] values)
+        {
+            if (DataLink.ToUpper().IndexOf("SERVER=") != -1)
+                return mySql.GetDataSet(sql, 0, 0, "myTable", values);
+            else
+                return myAcc.GetDataSet(sql, 0, 0, "myTable", values);
+        }
+
+        public void GetExecuteNonQuery(string sql, object[] values)
+        {
+            if (DataLink.ToUpper().IndexOf("SERVER=") != -1)
+                mySql.GetExecuteNonQuery(sql, values);
+            else
+                myAcc.GetExecuteNonQuery(sql, values);
+        }
+
+        public System.Object GetExecuteScalar(string SQL, object[] values)
+        {
+            if (DataLink.ToUpper().IndexOf("SERVER=") != -1)
+                return mySql.GetExcuteScalar(SQL, values);
+            else
+                return myAcc.GetExcuteScalar(SQL, values);
+        }
     }
 }

@@ -22,11 +22,19 @@ namespace BelbeTix.Controls
 
         public DataSet GetDataSet(string sql, int startindex, int num, string dataname)
         {
+            return this.GetDataSet(sql, startindex, num, dataname, null);
+        }
+
+        /// <summary>
+        /// values fill the '?' placeholders of sql in order (here as @p0, @p1 ...).
+        /// </summary>
+        public DataSet GetDataSet(string sql, int startindex, int num, string dataname, object[] values)
+        {
             this.Open();
             try
             {
                 DataSet dataSet = new DataSet();
-                new SqlDataAdapter(sql, this.ConnSql).Fill(dataSet, startindex, num, dataname);
+                new SqlDataAdapter(this.Command(sql, values)).Fill(dataSet, startindex, num, dataname);
                 AppLog.SqlLogger.Debug(sql);
                 return dataSet;
             }
@@ -45,10 +53,15 @@ namespace BelbeTix.Controls
 
         public void GetExecuteNonQuery(string sql)
         {
+            this.GetExecuteNonQuery(sql, null);
+        }
+
+        public void GetExecuteNonQuery(string sql, object[] values)
+        {
             this.Open();
             try
             {
-                new SqlCommand(sql, this.ConnSql).ExecuteNonQuery();
+                this.Command(sql, values).ExecuteNonQuery();
                 AppLog.SqlLogger.Debug(sql);
             }
             catch (Exception exception)
@@ -66,10 +79,15 @@ namespace BelbeTix.Controls
 
         public object GetExcuteScalar(string SQL, int n)
         {
+            return this.GetExcuteScalar(SQL, null);
+        }
+
+        public object GetExcuteScalar(string SQL, object[] values)
+        {
             this.Open();
             try
             {
-                string str = new SqlCommand(SQL, this.ConnSql).ExecuteScalar().ToString();
+                string str = this.Command(SQL, values).ExecuteScalar().ToString();
                 AppLog.SqlLogger.Debug(SQL);
                 return str;
             }
@@ -84,6 +102,27 @@ namespace BelbeTix.Controls
             {
                 this.Close();
             }
+        }
+
+        private SqlCommand Command(string sql, object[] values)
+        {
+            SqlCommand command = new SqlCommand("", this.ConnSql);
+            int n = 0;
+            bool quoted = false;
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            foreach (char c in sql)
+            {
+                if (c == '\'') quoted = !quoted;
+                if (c == '?' && !quoted && values != null && n < values.Length)
+                {
+                    text.Append("@p" + n);
+                    command.Parameters.AddWithValue("@p" + n, values[n] ?? DBNull.Value);
+                    n++;
+                }
+                else text.Append(c);
+            }
+            command.CommandText = text.ToString();
+            return command;
         }
 
         public void Open()

@@ -56,6 +56,28 @@ namespace BelbeTix.Controls
             DataTable tmpDataTable = tmpDataSet.Tables["myTable"];
             return tmpDataTable;
         }
+        /// <summary>
+        /// New SQL takes its values as parameters: each '?' in sqlStr stands for the next value.
+        /// A DateTime value is stored as the database keeps dates; null is stored as null.
+        /// </summary>
+        public void GetExcuteSqlStr(string sqlStr, params object[] values)
+        {
+            myData.GetExecuteNonQuery(sqlStr, values);
+        }
+
+        /// <summary>
+        /// The first column of the first row as text, "" when there is no row or it is null.
+        /// </summary>
+        public string GetExcuteScalar(string sqlStr, params object[] values)
+        {
+            return myData.GetExecuteScalar(sqlStr, values).ToString();
+        }
+
+        public DataTable GetReturnDataTable(string sqlStr, params object[] values)
+        {
+            return myData.GetDataSet(sqlStr, values).Tables["myTable"];
+        }
+
         public DataSet GetReturnDataSet(string sqlStr)
         {
             DataSet myDataSet = myData.GetDataSet(sqlStr, 0, 0, "myTable");

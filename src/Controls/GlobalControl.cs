@@ -4223,15 +4223,14 @@ namespace BelbeTix.Controls
             System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcesses();
             foreach (System.Diagnostics.Process p1 in p)
             {
-                if (p1.ProcessName.ToString().Contains("FrmTran"))
+                try
                 {
-                    try
-                    {
+                    // A process that ends during the scan throws on ProcessName.
+                    if (p1.ProcessName.ToString().Contains("FrmTran"))
                         p1.Kill();
-                    }
-                    catch
-                    {
-                    }
+                }
+                catch
+                {
                 }
             }
         }

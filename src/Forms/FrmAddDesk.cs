@@ -38,7 +38,7 @@ namespace BelbeTix.Forms
         private int imageIndex = 6;
         private string openType = "0";
         private string deskNo = "";
-        private string imagePath = (Application.StartupPath + @"\Images\");
+        private string imagePath = (Application.StartupPath + "/Images/");
         private IContainer components = null;
         private static FrmAddDesk _this = null;
 
@@ -282,7 +282,7 @@ namespace BelbeTix.Forms
             this.tabControl1.SuspendLayout();
             this.tabControlPanel1.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.pictureBox1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();
             this.panelEx1.SuspendLayout();
             base.SuspendLayout();
             this.tabControl1.BackColor = Color.FromArgb(0xc2, 0xd9, 0xf7);
@@ -523,7 +523,7 @@ namespace BelbeTix.Forms
             this.tabControlPanel1.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.pictureBox1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pictureBox1).EndInit();
             this.panelEx1.ResumeLayout(false);
             base.ResumeLayout(false);
         }

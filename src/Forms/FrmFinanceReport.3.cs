@@ -146,7 +146,7 @@ namespace BelbeTix.Forms
                     // The node text is kept because the Excel file name uses it.
                     FrmTimeSpan.getInstance().ShowDialog();
                     this.fillDepositReport();
-                    this.SelectedNodeText = e.Node.Text;
+                    SelectedNodeText = e.Node.Text;
                     break;
             }
         }
@@ -223,7 +223,7 @@ namespace BelbeTix.Forms
             }
             else
             {
-                this.SelectedNodeText = "交接班";
+                SelectedNodeText = "交接班";
                 this.Cursor = Cursors.WaitCursor;
                 // The tag is the shift's start time set when the tree was built. The lookup
                 // matches it exactly and uses only the first row found.
@@ -380,7 +380,7 @@ namespace BelbeTix.Forms
             }
             else
             {
-                this._dg.DataSource = null;
+                _dg.DataSource = null;
             }
         }
 
@@ -753,7 +753,7 @@ namespace BelbeTix.Forms
                 {
                     // The file name is built from the AppTitle setting, the chosen report name and
                     // today's date.
-                    string tilteMsg = ClsOperateIni.IniReadValue("OFFICIAL", "AppTitle", Application.StartupPath + "//AppConfig.ini") + " " + this.SelectedNodeText + " " + System.DateTime.Now.ToString("yyyy年MM月dd日") + ".xls";
+                    string tilteMsg = ClsOperateIni.IniReadValue("OFFICIAL", "AppTitle", Application.StartupPath + "//AppConfig.ini") + " " + SelectedNodeText + " " + System.DateTime.Now.ToString("yyyy年MM月dd日") + ".xls";
                     string filePath = ClsExportExcel.export(tilteMsg, this.lblTime.Text, string.Empty, _dg, this);
                     // "-1" means no file was written, so no prompt is shown.
                     if (filePath != "-1")

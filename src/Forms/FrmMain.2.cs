@@ -820,7 +820,7 @@ namespace BelbeTix.Forms
                 toolstrip.TextImageRelation = TextImageRelation.ImageAboveText;
                 // Each button loads the icon file separately; a missing file throws
                 // FileNotFoundException.
-                toolstrip.Image = Image.FromFile(Application.StartupPath + "\\icon\\商品信息.png");
+                toolstrip.Image = Image.FromFile(Application.StartupPath + "/icon/商品信息.png");
 
                 toolstrip.Click += new EventHandler(tsb_1_Click);
                 toolStrip1.Items.Add(toolstrip);
@@ -850,7 +850,7 @@ namespace BelbeTix.Forms
                 }
                 toolstrip.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                 toolstrip.TextImageRelation = TextImageRelation.ImageAboveText;
-                toolstrip.Image = Image.FromFile(Application.StartupPath + "\\icon\\商品信息.png");
+                toolstrip.Image = Image.FromFile(Application.StartupPath + "/icon/商品信息.png");
                 toolstrip.Click += new EventHandler(tsb_2_Click);
                 toolStrip2.Items.Add(toolstrip);
             }

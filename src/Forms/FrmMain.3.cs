@@ -704,7 +704,7 @@ namespace BelbeTix.Forms
             FrmMainSetting.getInstance("tabItem9").ShowDialog();
         }
 
-        private void functionShowSetting()
+        public void functionShowSetting()
         {
             string spnx = ClsOperateIni.IniReadValue("function", "SPNX", System.Windows.Forms.Application.StartupPath + "//AppConfig.ini");
             string spwm = ClsOperateIni.IniReadValue("function", "SPWM", System.Windows.Forms.Application.StartupPath + "//AppConfig.ini");

@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using BelbeTix.Controls;
+using FileOperate = BelbeTix.Controls.FileOperate;
 
 namespace BelbeTix.Forms
 {
@@ -539,7 +540,6 @@ namespace BelbeTix.Forms
             catch { }
         }
 
-        private delegate void _maxSizeMainFrm();
 
         private void Restart()
         {

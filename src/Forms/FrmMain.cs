@@ -9,11 +9,8 @@ using System.Threading;
 using System.Data.SqlClient;
 using BelbeTix.Controls.FileOperate;
 using DevComponents.DotNetBar.Controls;
-using BelbeTix.Controls.Excel;
-using BelbeTix.Controls.Upgrade;
 using System.Management;
 using System.Diagnostics;
-using BelbeTix.Controls.PrintService;
 
 namespace BelbeTix.Forms
 {
@@ -183,7 +180,7 @@ namespace BelbeTix.Forms
 
         private void initImgListImage()
         {
-            string imgDir = Application.StartupPath + @"\Images\";
+            string imgDir = Application.StartupPath + "/Images/";
 
             this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             // Order sets the image index: 0-5 plain icons, 6-11 the "_b" set, 12-17 the "_p" set,

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using BelbeTix.Controls;
 using System.Xml.Serialization;
-using BelbeTix.Controls.Model;
 using BelbeTix.Controls.FileOperate;
-using BelbeTix.Controls.BLL;
 
 namespace BelbeTix.Forms
 {

@@ -27,7 +27,6 @@ namespace BelbeTix.Forms
         /// Paths below are built from the executable's folder, so settings follow the install
         /// location rather than the current working directory.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         private string _tag = "";
         private string iniFilePath = System.Windows.Forms.Application.StartupPath + "\\Main.ini";
@@ -101,8 +100,8 @@ namespace BelbeTix.Forms
                     }
                 }
                 _this.TitleText = selTabItem.Text;
-                tabControl1.Tabs[_tag].Text = string.Empty;
                 tabControl1.SelectedTab = selTabItem;
+                tabControl1.Tabs[_tag].Text = string.Empty;
             }
             else
             {

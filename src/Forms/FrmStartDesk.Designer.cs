@@ -1,0 +1,190 @@
+namespace BelbeTix.Forms
+{
+    partial class FrmStartDesk
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.lblDesk = new System.Windows.Forms.Label();
+            this.rbTime = new System.Windows.Forms.RadioButton();
+            this.rbGame = new System.Windows.Forms.RadioButton();
+            this.rbAA = new System.Windows.Forms.RadioButton();
+            this.txtDeposit = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtAlert = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtCardCode = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtCardNumber = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtCardLevel = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtBalance = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.btnOK = new DevComponents.DotNetBar.ButtonX();
+            this.btnCancel = new DevComponents.DotNetBar.ButtonX();
+            this.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 15);
+            this.label1.Text = "桌台";
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(20, 83);
+            this.label2.Text = "押金(元)";
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 113);
+            this.label3.Text = "提醒时长(分钟)";
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(20, 148);
+            this.label4.Text = "刷卡";
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(20, 178);
+            this.label5.Text = "会员卡号";
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(20, 208);
+            this.label6.Text = "卡类型";
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(20, 238);
+            this.label7.Text = "余额";
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(20, 268);
+            this.label8.Text = "会员姓名";
+            this.lblDesk.AutoSize = true;
+            this.lblDesk.Location = new System.Drawing.Point(120, 15);
+            this.lblDesk.Name = "lblDesk";
+            this.rbTime.AutoSize = true;
+            this.rbTime.Location = new System.Drawing.Point(20, 45);
+            this.rbTime.Name = "rbTime";
+            this.rbTime.TabIndex = 0;
+            this.rbTime.Text = "计时";
+            this.rbGame.AutoSize = true;
+            this.rbGame.Location = new System.Drawing.Point(110, 45);
+            this.rbGame.Name = "rbGame";
+            this.rbGame.TabIndex = 1;
+            this.rbGame.Text = "计局";
+            this.rbAA.AutoSize = true;
+            this.rbAA.Location = new System.Drawing.Point(200, 45);
+            this.rbAA.Name = "rbAA";
+            this.rbAA.TabIndex = 2;
+            this.rbAA.Text = "AA制";
+            this.txtDeposit.Location = new System.Drawing.Point(120, 80);
+            this.txtDeposit.MaxLength = 10;
+            this.txtDeposit.Name = "txtDeposit";
+            this.txtDeposit.Size = new System.Drawing.Size(150, 21);
+            this.txtDeposit.TabIndex = 3;
+            this.txtAlert.Location = new System.Drawing.Point(120, 110);
+            this.txtAlert.MaxLength = 9;
+            this.txtAlert.Name = "txtAlert";
+            this.txtAlert.Size = new System.Drawing.Size(150, 21);
+            this.txtAlert.TabIndex = 4;
+            this.txtCardCode.Location = new System.Drawing.Point(120, 145);
+            this.txtCardCode.MaxLength = 40;
+            this.txtCardCode.Name = "txtCardCode";
+            this.txtCardCode.Size = new System.Drawing.Size(150, 21);
+            this.txtCardCode.TabIndex = 5;
+            this.txtCardCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCardCode_KeyDown);
+            this.txtCardNumber.Location = new System.Drawing.Point(120, 175);
+            this.txtCardNumber.MaxLength = 20;
+            this.txtCardNumber.Name = "txtCardNumber";
+            this.txtCardNumber.Size = new System.Drawing.Size(150, 21);
+            this.txtCardNumber.TabIndex = 6;
+            this.txtCardNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCardNumber_KeyDown);
+            this.txtCardLevel.Location = new System.Drawing.Point(120, 205);
+            this.txtCardLevel.MaxLength = 20;
+            this.txtCardLevel.Name = "txtCardLevel";
+            this.txtCardLevel.ReadOnly = true;
+            this.txtCardLevel.Size = new System.Drawing.Size(150, 21);
+            this.txtCardLevel.TabIndex = 7;
+            this.txtBalance.Location = new System.Drawing.Point(120, 235);
+            this.txtBalance.MaxLength = 20;
+            this.txtBalance.Name = "txtBalance";
+            this.txtBalance.ReadOnly = true;
+            this.txtBalance.Size = new System.Drawing.Size(150, 21);
+            this.txtBalance.TabIndex = 8;
+            this.txtName.Location = new System.Drawing.Point(120, 265);
+            this.txtName.MaxLength = 20;
+            this.txtName.Name = "txtName";
+            this.txtName.ReadOnly = true;
+            this.txtName.Size = new System.Drawing.Size(150, 21);
+            this.txtName.TabIndex = 9;
+            this.btnOK.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnOK.Location = new System.Drawing.Point(110, 305);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 10;
+            this.btnOK.Text = "开台";
+            this.btnCancel.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(195, 305);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 11;
+            this.btnCancel.Text = "取消";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(300, 345);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.lblDesk);
+            this.Controls.Add(this.rbTime);
+            this.Controls.Add(this.rbGame);
+            this.Controls.Add(this.rbAA);
+            this.Controls.Add(this.txtDeposit);
+            this.Controls.Add(this.txtAlert);
+            this.Controls.Add(this.txtCardCode);
+            this.Controls.Add(this.txtCardNumber);
+            this.Controls.Add(this.txtCardLevel);
+            this.Controls.Add(this.txtBalance);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmStartDesk";
+            this.Text = "开台";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmStartDesk_FormClosing);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lblDesk;
+        private System.Windows.Forms.RadioButton rbTime;
+        private System.Windows.Forms.RadioButton rbGame;
+        private System.Windows.Forms.RadioButton rbAA;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtDeposit;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtAlert;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtCardCode;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtCardNumber;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtCardLevel;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtBalance;
+        public DevComponents.DotNetBar.Controls.TextBoxX txtName;
+        private DevComponents.DotNetBar.ButtonX btnOK;
+        private DevComponents.DotNetBar.ButtonX btnCancel;
+    }
+}
