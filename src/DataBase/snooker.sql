@@ -522,12 +522,19 @@ CREATE TABLE t_Modify_Pwd_History (
   op_site TEXT COLLATE NOCASE
 );
 
-CREATE TABLE t_Lost_Found_History (              -- only deleted from; other columns unknown
+CREATE TABLE t_Lost_Found_History (              -- written by FrmCardLoseAndRecovery
+  card_no TEXT COLLATE NOCASE,
+  op_type TEXT COLLATE NOCASE,
+  op_emp  TEXT COLLATE NOCASE,
   op_time DATETIME,
   op_site TEXT COLLATE NOCASE
 );
 
-CREATE TABLE t_Score_Excange (                   -- only deleted from; other columns unknown
+CREATE TABLE t_Score_Excange (                   -- written by FrmScoreExcange
+  card_no         TEXT COLLATE NOCASE,
+  Excange_score   TEXT COLLATE NOCASE,
+  Excange_content TEXT COLLATE NOCASE,
+  emp_id          TEXT COLLATE NOCASE,
   Excange_time DATETIME,
   symbol       TEXT COLLATE NOCASE
 );

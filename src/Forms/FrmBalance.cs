@@ -1083,7 +1083,8 @@ namespace BelbeTix.Forms
             setTicketMarginTop();
             initRebateDataSource();
             pauseState();
-            total_play_time = getTotalPlayTime() - getPauseTime();
+            // t_play.total_play_time is already net of pauses (ClsRefreshFare): subtracting them again undercounts.
+            total_play_time = getTotalPlayTime();
             oriPrintText += fillOriFareData();
             setDefaultCheckoutMethod();
             finalPrintText = oriPrintText + cashMethod();

@@ -255,11 +255,12 @@ namespace BelbeTix.Forms
             dtpStartDate.Value = dtNow;
             dtpEndDate.Value = dtNow.AddDays(7);
 
-            // The configured start-of-business time is used as the time of day for both pickers
-            // and for every preset period.
+            // The configured start-of-business time ("H:00:00") is used as the time of day for
+            // both pickers and for every preset period; it is parsed here, as the picker's Text
+            // setter only takes the culture's own long time pattern.
             appStartTime = DBO.getInstance().GetExcuteScalar(sqlApp);
-            dtpStartTime.Text = appStartTime;
-            dtpEndTime.Text = appStartTime;
+            dtpStartTime.Value = DateTime.Parse(appStartTime);
+            dtpEndTime.Value = DateTime.Parse(appStartTime);
         }
 
         private void FrmClearData_FormClosing(object sender, FormClosingEventArgs e)

@@ -67,7 +67,7 @@ namespace BelbeTix.Forms
             this.MinimizeBox = false;
             this.Name = "FrmDialog";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -50,7 +50,6 @@ namespace BelbeTix.Forms
             // 
             this.buttonX15.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonX15.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX15.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonX15.Image = ((System.Drawing.Image)(resources.GetObject("buttonX15.Image")));
             this.buttonX15.Location = new System.Drawing.Point(225, 86);
             this.buttonX15.Name = "buttonX15";

@@ -135,8 +135,9 @@ namespace BelbeTix.Forms
             }
             else
             {
-                // buttonX15 carries DialogResult.Cancel. Resetting to None keeps the form open
-                // after the user declines to exit.
+                // Resetting to None keeps the form open after the user declines to exit. The
+                // button carries no DialogResult: one would close the form (Mono raises
+                // FormClosing as soon as it is set) and ask a second time.
                 this.DialogResult = DialogResult.None;
                 textBoxX1.Focus();
             }

@@ -200,7 +200,9 @@ namespace BelbeTix.Forms
             this.buttonX3.MouseEnter += new System.EventHandler(this.buttonX3_MouseEnter);
             this.pnlTools.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTools.Name = "pnlTools";
-            this.pnlTools.Size = new System.Drawing.Size(800, 33);
+            // The buttons reach x=1460, wider than the window: scroll them (a scroll bar fits under them).
+            this.pnlTools.AutoScroll = true;
+            this.pnlTools.Size = new System.Drawing.Size(800, 50);
             // 
             // contextMenuStrip: 桌台右键菜单
             // 
