@@ -58,7 +58,7 @@ namespace BelbeTix.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmColumnSetting";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "列设置";
             this.ResumeLayout(false);
         }

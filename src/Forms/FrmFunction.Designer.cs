@@ -88,7 +88,7 @@ namespace BelbeTix.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmFunction";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "功能设置";
             this.Load += new System.EventHandler(this.FrmFunction_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFunction_FormClosing);

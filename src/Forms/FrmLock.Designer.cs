@@ -50,13 +50,13 @@ namespace BelbeTix.Forms
             // 
             this.buttonX15.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonX15.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonX15.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonX15.Image = ((System.Drawing.Image)(resources.GetObject("buttonX15.Image")));
             this.buttonX15.Location = new System.Drawing.Point(225, 86);
             this.buttonX15.Name = "buttonX15";
             this.buttonX15.Size = new System.Drawing.Size(83, 23);
             this.buttonX15.TabIndex = 11;
             this.buttonX15.Text = "关闭系统";
-            this.buttonX15.Click += new System.EventHandler(this.buttonX15_Click);
             // 
             // buttonX16
             // 

@@ -96,9 +96,15 @@ namespace BelbeTix.Forms
 
         private void FrmLock_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Any close without a correct password is routed through the exit confirmation.
+            // Any close without a correct password (关闭系统 included: the button closes the form
+            // through its DialogResult) is routed through the exit confirmation; declined, the
+            // lock stays.
             if (!closeAble)
+            {
                 buttonX15_Click(null, null);
+                e.Cancel = true;
+                return;
+            }
             // Reset so a later getInstance and a later close start clean.
             _this = null;
             closeAble = false;
@@ -135,9 +141,8 @@ namespace BelbeTix.Forms
             }
             else
             {
-                // Resetting to None keeps the form open after the user declines to exit. The
-                // button carries no DialogResult: one would close the form (Mono raises
-                // FormClosing as soon as it is set) and ask a second time.
+                // buttonX15 carries DialogResult.Cancel. Resetting to None keeps the form open
+                // after the user declines to exit.
                 this.DialogResult = DialogResult.None;
                 textBoxX1.Focus();
             }

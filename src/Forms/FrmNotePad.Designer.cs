@@ -58,7 +58,7 @@ namespace BelbeTix.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmNotePad";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "记事本";
             this.Load += new System.EventHandler(this.FrmNotePad_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmNotePad_FormClosing);

@@ -49,7 +49,8 @@ namespace BelbeTix.Forms
             System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
             foreach (DataRow row in dtBands.Rows)
             {
-                if (row.RowState == DataRowState.Deleted)
+                // Rows left empty (the grid commits its blank new row when it is passed through) are no band.
+                if (row.RowState == DataRowState.Deleted || (row["Time_start"].ToString().Trim() == "" && row["Time_end"].ToString().Trim() == ""))
                     continue;
                 DateTime start, end;
                 if (!DateTime.TryParse(row["Time_start"].ToString(), out start) || !DateTime.TryParse(row["Time_end"].ToString(), out end))

@@ -95,7 +95,7 @@ namespace BelbeTix.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmSetHotKeys";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "快捷键设置";
             this.Load += new System.EventHandler(this.FrmSetHotKeys_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmSetHotKeys_FormClosing);

@@ -61,7 +61,7 @@ namespace BelbeTix.Forms
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmTimeInspector";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "事件查看";
             this.Load += new System.EventHandler(this.FrmTimeInspector_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTimeInspector_FormClosing);

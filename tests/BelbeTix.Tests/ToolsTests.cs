@@ -103,5 +103,21 @@ namespace BelbeTix.Tests
             Assert.True(rows >= 1);
             Assert.Equal("0", DBO.getInstance().GetExcuteScalar("select count(*) from t_EventLog"));
         }
+
+        [Fact]
+        public void PermissionSetToAskForThePasswordGuardsItsJob()
+        {
+            ClsOperateIni.IniWriteValue("Permissions", "deskInfo", "1", TestDb.PathOf("Main.ini"));
+            TreeView tree = C<TreeView>(main, "tvFuncList");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "桌台信息");
+            MethodInfo click = typeof(FrmMain).GetMethod("tvFuncList_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string pwd in new[] { "000000", "888888" })
+                using (Dialogs d = new Dialogs(f => { C<TextBox>(f, "txtPwd").Text = pwd; Click(f, "btnOK"); }))
+                {
+                    click.Invoke(main, new object[] { tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+                    Assert.StartsWith("FrmShowPwd", d.Seen[0]);
+                    Assert.Equal(pwd == "888888", d.Seen.Any(s => s.StartsWith("FrmDeskInfo")));
+                }
+        }
     }
 }
