@@ -90,7 +90,7 @@ namespace BelbeTix.Forms
                 byteStart++;
                 iStart++;
             }
-            msgBox("测试结束","提示");
+            this.Invoke((MethodInvoker)delegate { msgBox("测试结束", "提示"); });
             enableStartBtn();
         }
 
