@@ -76,7 +76,7 @@ namespace BelbeTix.Controls
                 bottom -= rowHeight;
             }
 
-            StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
+            StringFormat sf = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
             sf.Trimming = StringTrimming.EllipsisCharacter;
             sf.LineAlignment = StringAlignment.Center;
 

@@ -2721,6 +2721,7 @@ namespace BelbeTix.Forms
 
             StringFormat _strAli = new StringFormat();
             _strAli.Alignment = StringAlignment.Near;
+            _strAli.FormatFlags = StringFormatFlags.NoClip; // Mono's print surface drops clipped text after the first
 
             leftMargin = (float)left;
             yPos = (float)top;

@@ -670,6 +670,7 @@ namespace BelbeTix.Forms
             //顶部距离
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
+            format.FormatFlags = StringFormatFlags.NoClip; // Mono's print surface drops clipped text after the first
             fY = nY;
             fX = X;
             // All lines go on one page, since a receipt roll has no page breaks; HasMorePages is

@@ -541,6 +541,7 @@ namespace BelbeTix.Forms
             float topMargin = int.Parse(ClsOperateIni.IniReadValue("ticketPrinter", "topMargin", iniFilePath));//设置上边距
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Near;
+            sf.FormatFlags = StringFormatFlags.NoClip; // Mono's print surface drops clipped text after the first
             
             // yPos holds the left margin and is used as the x coordinate. linesPerPage is the
             // running y coordinate.

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -30,19 +31,9 @@ namespace BelbeTix.Tests
             GlobalControl.getInstance().addDeskFunc(new[] { "A2", type, "2", "6" });
         }
 
-        static DataTable Q(string sql, params object[] v)
-        {
-            return DBO.getInstance().GetReturnDataTable(sql, v);
-        }
-
         static void X(string sql, params object[] v)
         {
             DBO.getInstance().GetExcuteSqlStr(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         void Call(string handler)

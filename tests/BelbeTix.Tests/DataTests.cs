@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using app::BelbeTix.Controls;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -17,11 +18,6 @@ namespace BelbeTix.Tests
         public DataTests()
         {
             TestDb.Fresh();
-        }
-
-        static DataTable Q(string sql, params object[] v)
-        {
-            return DBO.getInstance().GetReturnDataTable(sql, v);
         }
 
         [Fact]

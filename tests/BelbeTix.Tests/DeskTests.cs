@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -24,21 +25,6 @@ namespace BelbeTix.Tests
             string type = GlobalControl.getInstance().addDeskType("台球")[0];
             GlobalControl.getInstance().addDeskFunc(new[] { "A1", type, "1", "6" });
             GlobalControl.getInstance().addDeskFunc(new[] { "A2", type, "2", "6" });
-        }
-
-        static DataTable Q(string sql, params object[] v)
-        {
-            return DBO.getInstance().GetReturnDataTable(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form f, string button)
-        {
-            f.BeginInvoke((Action)(() => C<Button>(f, button).PerformClick()));
         }
 
         /// <summary>Opens a desk the way the program does and returns its ticket.</summary>

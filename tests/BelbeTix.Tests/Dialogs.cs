@@ -1,5 +1,8 @@
+extern alias app;
+
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 
 namespace BelbeTix.Tests
@@ -52,6 +55,26 @@ namespace BelbeTix.Tests
         {
             timer.Stop();
             timer.Dispose();
+        }
+    }
+
+    /// <summary>What the tests use to reach into the program's windows and its database.</summary>
+    static class Ui
+    {
+        public static DataTable Q(string sql, params object[] v)
+        {
+            return app::BelbeTix.Controls.DBO.getInstance().GetReturnDataTable(sql, v);
+        }
+
+        public static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Clicks after the current handler returns, so a window the click opens is answered by the next tick.</summary>
+        public static void Click(Form f, string button)
+        {
+            f.BeginInvoke((Action)(() => C<Button>(f, button).PerformClick()));
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -26,16 +27,6 @@ namespace BelbeTix.Tests
             TestDb.Fresh();
             type = GlobalControl.getInstance().addDeskType("台球")[0];
             GlobalControl.getInstance().addDeskFunc(new[] { "A1", type, "1", "6" });
-        }
-
-        static DataTable Q(string sql, params object[] v)
-        {
-            return DBO.getInstance().GetReturnDataTable(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         /// <summary>Runs the steps on the shown window, then closes it (also when a step fails, so nothing hangs).</summary>

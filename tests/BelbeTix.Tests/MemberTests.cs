@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -26,21 +27,6 @@ namespace BelbeTix.Tests
             TestDb.Fresh();
             GlobalControl.getInstance().addCardLevle(new[] { "银卡", "0.90", "1.00", "1.00", "1.00", "0", "1", "0", "0", "0", "0", "0" });
             level = GlobalControl.getInstance().getCardLevelByName("银卡");
-        }
-
-        static DataTable Q(string sql, params object[] v)
-        {
-            return DBO.getInstance().GetReturnDataTable(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form f, string button)
-        {
-            f.BeginInvoke((Action)(() => C<Button>(f, button).PerformClick()));
         }
 
         static void Later(Form f, Action a)

@@ -10,6 +10,7 @@ using app::BelbeTix.Controls;
 using app::BelbeTix.Controls.FileOperate;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -34,16 +35,6 @@ namespace BelbeTix.Tests
         static string Q(string sql, params object[] v)
         {
             return DBO.getInstance().GetExcuteScalar(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form f, string button)
-        {
-            f.BeginInvoke((Action)(() => C<Button>(f, button).PerformClick()));
         }
 
         static object Call(object o, string method, params object[] args)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -53,11 +54,6 @@ namespace BelbeTix.Tests
         static void Sql(string sql, params object[] v)
         {
             DBO.getInstance().GetExcuteSqlStr(sql, v);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         void Period()

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -20,11 +21,6 @@ namespace BelbeTix.Tests
         public SettingTests()
         {
             TestDb.Fresh();
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         static string Ini(string section, string key)

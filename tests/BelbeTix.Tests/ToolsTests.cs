@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
 using Xunit;
+using static BelbeTix.Tests.Ui;
 
 namespace BelbeTix.Tests
 {
@@ -23,16 +24,6 @@ namespace BelbeTix.Tests
             main = FrmMain.getInstance();
             main.Show();
             StartTests.StopTimers(main);
-        }
-
-        static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form f, string button)
-        {
-            f.BeginInvoke((Action)(() => C<Button>(f, button).PerformClick()));
         }
 
         [Fact]
