@@ -28,8 +28,7 @@ namespace BelbeTix.Forms
 
         private void FrmTimeSpan_Load(object sender, EventArgs e)
         {
-            string sqlApp = "SELECT param_value FROM t_param_setting WHERE param_name='App_start_time' and symbol='" + GlobalControl.symbol.Replace("'", "''") + "'";
-            appStartTime = DBO.getInstance().GetExcuteScalar(sqlApp);
+            appStartTime = DBO.getInstance().GetExcuteScalar("SELECT param_value FROM t_param_setting WHERE param_name='App_start_time' and symbol=?", GlobalControl.symbol);
             DateTime st;
             if (!DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " " + appStartTime, out st))
             {
