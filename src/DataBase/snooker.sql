@@ -561,9 +561,6 @@ INSERT INTO t_Emp (id, emp_name, Password, Cantact, symbol, check_time) VALUES
   (1, '经理',   '888888', '', '1', NULL),     -- manager; name fixed by isManagerLog()
   (2, '收银员', '123456', '', '1', NULL);     -- (guess) a cashier: 经理 may not do business ops
 
-INSERT INTO t_Handover (Emp_id, Start_time, End_time, symbol)            -- open shift for cashier 2
-VALUES ('2', '2024-01-01 08:00:00', NULL, '1');                          -- (normally written at login)
-
 INSERT INTO t_Desk_State (state, Descripte, symbol) VALUES
   ('0','使用中','1'), ('1','暂停','1'), ('2','空闲','1');                      -- (guess) texts
 

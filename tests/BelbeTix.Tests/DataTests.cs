@@ -57,11 +57,11 @@ namespace BelbeTix.Tests
             // No row and a null value both give "".
             Assert.Equal("", dbo.GetExcuteScalar("select desk_no from t_room where desk_no='none'"));
             Assert.Equal("", dbo.GetExcuteScalar("select max(CLng(small_ticket_no)) from t_play"));
-            Assert.Equal("", dbo.GetExcuteScalar("select check_time from t_emp where id=?", 2));
+            Assert.Equal("", dbo.GetExcuteScalar("select check_time from t_emp where id=?", 1));
 
             // max(CInt(type))+1 over text keys, and the iif/isnull forms.
             Assert.Equal("3", dbo.GetExcuteScalar("select IIF(max(CInt(type)) is null,0,max(CInt(type)))+1 from t_Desk_Type where symbol='1'"));
-            Assert.Equal("yes", dbo.GetExcuteScalar("select iif(isnull(check_time),'yes','no') from t_emp where id=2"));
+            Assert.Equal("yes", dbo.GetExcuteScalar("select iif(isnull(check_time),'yes','no') from t_emp where id=1"));
             DataTable t = Q("select count(*) as n, CStr(max(id)) as m from t_emp");
             Assert.Equal(2, t.Rows[0]["n"]);
             Assert.Equal("2", t.Rows[0]["m"]);

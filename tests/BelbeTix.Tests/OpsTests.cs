@@ -58,6 +58,7 @@ namespace BelbeTix.Tests
         [Fact]
         public void HandoverReportShowsTheShiftAndADeclinedHandoverKeepsItOpen()
         {
+            DBO.getInstance().GetExcuteSqlStr("update t_Handover set Start_time=? where Emp_id='2'", DateTime.Now.AddHours(-2));
             DBO.getInstance().GetExcuteSqlStr("insert into t_play(small_ticket_no,desk_no,start_time,end_time,Real_cash,Deposit,end_emp_id,symbol) values('77','A1',?,?,'30','0','2','1')",
                 DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss"));
             string report = null;

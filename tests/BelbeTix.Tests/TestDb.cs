@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using app::BelbeTix.Controls;
+using app::BelbeTix.Forms;
 using Xunit;
 
 namespace BelbeTix.Tests
@@ -23,7 +24,7 @@ namespace BelbeTix.Tests
     /// backslashes (Application.StartupPath + "\\Main.ini"): run the tests with MONO_IOMAP=all set, it
     /// reaches the test host.
     ///
-    /// Fresh() also logs in as the seeded cashier (id 2, 收银员, site '1'), as FrmLogin does.
+    /// Fresh() also logs in as the seeded cashier (id 2, 收银员, site '1') through FrmLogin, which opens her shift.
     /// Tests that use the database belong to [Collection("db")], so they do not run side by side.
     /// </summary>
     public static class TestDb
@@ -48,11 +49,7 @@ namespace BelbeTix.Tests
             }
             File.Delete(PathOf("DataBase\\snooker.mdb"));
 
-            GlobalControl.symbol = "1";
-            GlobalControl.UserName = "收银员";
-            GlobalControl.Password = "123456";
-            GlobalControl.site = "总店";
-            GlobalControl.Emp_id = "2";
+            FrmLogin.logIn("1", "收银员", "123456");
         }
 
         static void Copy(string from, string to)
