@@ -18,6 +18,7 @@ namespace BelbeTix.Forms
         {
             InitializeComponent();
         }
+
         public static FrmAddMoneySelect getInstance()
         {
             if (_this == null)
@@ -45,19 +46,6 @@ namespace BelbeTix.Forms
             txtName.Text = dt.Rows[0]["member_name"].ToString();
             txtType.Text = dt.Rows[0]["type_name"].ToString();
             txtBalance.Text = dt.Rows[0]["balance"].ToString();
-        }
-
-        /// <summary>
-        /// Negative amounts pass the negativeAdd gate, as in FrmAddMoneyTime.
-        /// </summary>
-        private bool hasPermssions()
-        {
-            string path = Application.StartupPath + "\\Main.ini";
-            if (ClsOperateIni.IniReadValue("Permissions", "negativeAdd", path) == "1" && FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            if (ClsOperateIni.IniReadValue("Permissions", "sub_negativeAdd", path) == "1" && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            return true;
         }
 
         private void txtCardNo_KeyDown(object sender, KeyEventArgs e)
@@ -104,7 +92,7 @@ namespace BelbeTix.Forms
                 txtCash.Focus();
                 return;
             }
-            if ((cash < 0 || money < 0) && !hasPermssions())
+            if ((cash < 0 || money < 0) && !FrmShowPwd.permit("negativeAdd"))
                 return;
             string[] scoreAndBalance = GlobalControl.getInstance().addMoney(new string[] { cardNo, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), cash.ToString("#0.00"), money.ToString("#0.00"), GlobalControl.Emp_id });
             string balance = GlobalControl.getInstance().getBalanceByCardNo(cardNo);

@@ -34,18 +34,6 @@ namespace BelbeTix.Forms
             txtDeposit.Text = "0";
         }
 
-        private bool hasPermissions()
-        {
-            string path = Application.StartupPath + @"\Main.ini";
-            if (ClsOperateIni.IniReadValue("Permissions", "negativeDeposit", path) == "1"
-                && FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            if (ClsOperateIni.IniReadValue("Permissions", "sub_negativeDeposit", path) == "1"
-                && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            return true;
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
             double deposit;
@@ -55,7 +43,7 @@ namespace BelbeTix.Forms
                 new FrmDialog("警告", "押金和提醒时长必须是数字", "1").ShowDialog();
                 return;
             }
-            if (deposit < 0 && !hasPermissions())
+            if (deposit < 0 && !FrmShowPwd.permit("negativeDeposit"))
                 return;
             if (deposit != 0)
                 GlobalControl.getInstance().addDeposit(ticketNo, deposit.ToString("#0.00"));

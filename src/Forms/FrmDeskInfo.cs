@@ -35,18 +35,7 @@ namespace BelbeTix.Forms
                 ClsMsg.msgBox("警告", "经理登录不能操作营业数据", owner);
                 return false;
             }
-            string mainIniPath = Application.StartupPath + @"\Main.ini";
-            if (ClsOperateIni.IniReadValue("Permissions", key, mainIniPath) == "1")
-            {
-                if (FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                    return false;
-            }
-            if (ClsOperateIni.IniReadValue("Permissions", "sub_" + key, mainIniPath) == "1")
-            {
-                if (FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
-                    return false;
-            }
-            return true;
+            return FrmShowPwd.permit(key);
         }
 
         /// <summary>

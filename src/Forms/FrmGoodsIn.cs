@@ -40,12 +40,7 @@ namespace BelbeTix.Forms
             }
             if (acount < 0)
             {
-                string mainIniPath = Application.StartupPath + @"\Main.ini";
-                if (ClsOperateIni.IniReadValue("Permissions", "negativeGoodIn", mainIniPath) == "1"
-                    && FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                    return;
-                if (ClsOperateIni.IniReadValue("Permissions", "sub_negativeGoodIn", mainIniPath) == "1"
-                    && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
+                if (!FrmShowPwd.permit("negativeGoodIn"))
                     return;
             }
             GlobalControl.getInstance().goodIn(txtGoodName.Text, acount.ToString(), GlobalControl.Emp_id, txtReason.Text);

@@ -18,6 +18,7 @@ namespace BelbeTix.Forms
         {
             InitializeComponent();
         }
+
         public static FrmMember getInstance()
         {
             if (_this == null)
@@ -34,20 +35,6 @@ namespace BelbeTix.Forms
             string[] headers = { "卡编码", "会员卡号", "会员姓名", "余额", "积分", "办卡日期", "有效期至", "生日", "剩余次数", "剩余小时", "状态", "会员级别", "经办人", "卡类型" };
             for (int i = 0; i < headers.Length && i < dgCard.Columns.Count; i++)
                 dgCard.Columns[i].HeaderText = headers[i];
-        }
-
-        /// <summary>
-        /// The Main.ini [Permissions] gate: key "1" asks the operation password, sub_key "1" the
-        /// store-manager password; a cancelled dialog stops the action.
-        /// </summary>
-        private bool permit(string key)
-        {
-            string path = Application.StartupPath + "\\Main.ini";
-            if (ClsOperateIni.IniReadValue("Permissions", key, path) == "1" && FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            if (ClsOperateIni.IniReadValue("Permissions", "sub_" + key, path) == "1" && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            return true;
         }
 
         private bool isManager()
@@ -109,7 +96,7 @@ namespace BelbeTix.Forms
                 new FrmDialog("警告", "请选择会员级别", "1").ShowDialog();
                 return;
             }
-            if (!permit("card_add"))
+            if (!FrmShowPwd.permit("card_add"))
                 return;
             string level = GlobalControl.getInstance().getCardLevelByName(DBO.SqlEscape(cboLevel.Text));
             decimal count = DBO.getInstance().addRangeCard(begin, end, level, cboType.SelectedValue.ToString(), GlobalControl.Emp_id, GlobalControl.symbol, length);
@@ -124,7 +111,7 @@ namespace BelbeTix.Forms
             int length;
             if (isManager() || !readRange(out begin, out end, out length))
                 return;
-            if (!permit("card_delete"))
+            if (!FrmShowPwd.permit("card_delete"))
                 return;
             if (ClsMsg.confirm("提示", "确定删除该范围内的会员卡吗?", this) != DialogResult.OK)
                 return;
@@ -150,7 +137,7 @@ namespace BelbeTix.Forms
                 new FrmDialog("提示", "目前尚无任何会员级别，请先进入【会员级别】中进行定义", "1").ShowDialog();
                 return;
             }
-            if (!permit("card_add"))
+            if (!FrmShowPwd.permit("card_add"))
                 return;
             FrmAddMember.getInstance().btnModifyPwd.Enabled = false;
             FrmAddMember.getInstance().addMember();
@@ -161,7 +148,7 @@ namespace BelbeTix.Forms
         private void btnModify_Click(object sender, EventArgs e)
         {
             string cardNo = selectedCard();
-            if (cardNo == "" || !permit("card_modify"))
+            if (cardNo == "" || !FrmShowPwd.permit("card_modify"))
                 return;
             FrmAddMember.getInstance().btnModifyPwd.Enabled = true;
             FrmAddMember.getInstance().modifyMember(cardNo);
@@ -172,7 +159,7 @@ namespace BelbeTix.Forms
         private void btnDelete_Click(object sender, EventArgs e)
         {
             string cardNo = selectedCard();
-            if (cardNo == "" || isManager() || !permit("card_delete"))
+            if (cardNo == "" || isManager() || !FrmShowPwd.permit("card_delete"))
                 return;
             if (ClsMsg.confirm("提示", "确定删除会员卡" + cardNo + "吗?", this) != DialogResult.OK)
                 return;
@@ -187,7 +174,7 @@ namespace BelbeTix.Forms
         //导出
         private void btnExport_Click(object sender, EventArgs e)
         {
-            if (!permit("exportCardInfo"))
+            if (!FrmShowPwd.permit("exportCardInfo"))
                 return;
             if (dgCard.Rows.Count < 1)
             {

@@ -16,6 +16,7 @@ namespace BelbeTix.Forms
         {
             InitializeComponent();
         }
+
         public static FrmMemberLevel getInstance()
         {
             if (_this == null)
@@ -32,20 +33,6 @@ namespace BelbeTix.Forms
             string[] headers = { "级别编号", "级别名称", "台费折扣", "商品折扣", "陪打折扣", "租赁折扣", "创建网点" };
             for (int i = 0; i < headers.Length && i < dgLevel.Columns.Count; i++)
                 dgLevel.Columns[i].HeaderText = headers[i];
-        }
-
-        /// <summary>
-        /// The Main.ini [Permissions] gate: key "1" asks the operation password, sub_key "1" the
-        /// store-manager password; a cancelled dialog stops the action.
-        /// </summary>
-        private bool permit(string key)
-        {
-            string path = Application.StartupPath + "\\Main.ini";
-            if (ClsOperateIni.IniReadValue("Permissions", key, path) == "1" && FrmShowPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            if (ClsOperateIni.IniReadValue("Permissions", "sub_" + key, path) == "1" && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
-                return false;
-            return true;
         }
 
         private string selectedLevel()
@@ -68,7 +55,7 @@ namespace BelbeTix.Forms
         //增加
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!permit("cardLevel_add"))
+            if (!FrmShowPwd.permit("cardLevel_add"))
                 return;
             FrmAddMemberLevel.getInstance().addMember();
         }
@@ -79,7 +66,7 @@ namespace BelbeTix.Forms
             string level = selectedLevel();
             if (level == "")
                 return;
-            if (!permit("cardLevel_modify"))
+            if (!FrmShowPwd.permit("cardLevel_modify"))
                 return;
             FrmAddMemberLevel.getInstance().modifyMember(level);
         }
@@ -90,7 +77,7 @@ namespace BelbeTix.Forms
             string level = selectedLevel();
             if (level == "")
                 return;
-            if (!permit("cardLevel_delete"))
+            if (!FrmShowPwd.permit("cardLevel_delete"))
                 return;
             if (ClsMsg.confirm("提示", "确定删除该会员级别吗?", this) != DialogResult.OK)
                 return;

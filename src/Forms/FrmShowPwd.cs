@@ -49,6 +49,20 @@ namespace BelbeTix.Forms
             frm.DialogResult = DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// The Main.ini [Permissions] gate of an action: key "1" asks this password, sub_key "1"
+        /// the store-manager password; a cancelled or failed check stops the action.
+        /// </summary>
+        internal static bool permit(string key)
+        {
+            string path = Application.StartupPath + "\\Main.ini";
+            if (ClsOperateIni.IniReadValue("Permissions", key, path) == "1" && getInstance().ShowDialog() != DialogResult.OK)
+                return false;
+            if (ClsOperateIni.IniReadValue("Permissions", "sub_" + key, path) == "1" && FrmShowDianzhangPwd.getInstance().ShowDialog() != DialogResult.OK)
+                return false;
+            return true;
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             confirm(this, "Manager_pwd", txtPwd.Text);
