@@ -791,6 +791,9 @@ namespace BelbeTix.Forms
             // same table.
             DataTable myTable = GlobalControl.getInstance().getGoodTypeList().Tables["myTable"];
 
+            // Laid out while Clear removes them, Mono's bars lose the text boxes' controls.
+            toolStrip1.SuspendLayout();
+            toolStrip2.SuspendLayout();
             toolStrip1.Items.Clear();
             toolStrip2.Items.Clear();
             ToolStripLabel tl = new ToolStripLabel("快捷销售/搜索" + (char)10 + "(编码/助记码)");
@@ -854,6 +857,8 @@ namespace BelbeTix.Forms
                 toolstrip.Click += new EventHandler(tsb_2_Click);
                 toolStrip2.Items.Add(toolstrip);
             }
+            toolStrip1.ResumeLayout();
+            toolStrip2.ResumeLayout();
         }
 
         /// <summary>

@@ -647,7 +647,7 @@ namespace BelbeTix.Forms
             DialogResult res = FrmCheckoutAllInOnce.getInstance().ShowDialog();
             if (res != DialogResult.OK)
                 return;
-            foreach (ListViewItem item in listView1.Items)
+            foreach (ListViewItem item in new ArrayList(listView1.Items))
             {
                 itemData data= (itemData)item.Tag;
                 string play_type = data.Play_type;

@@ -270,6 +270,9 @@ namespace BelbeTix.Forms
             this.toolStrip2.AutoSize = false;
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Size = new System.Drawing.Size(400, 44);
+            // Mono sizes an empty ToolStripTextBox to its text, which leaves it no width.
+            this.tstxt1.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            this.tstxt2.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             grid(this.dgInnerGoods, "dgInnerGoods", this.dgInnerGoods_DoubleClick,
                 column("Column1", "商品名称", "Good_name"), column("Column2", "助记码", "Good_code"), column("Column3", "内销价", "Inner_price"),
                 column("colInnerUnit", "单位", "Good_unit"), column("Column4", "入库数", "IncomeAcount"), column("Column5", "销售数", "SaleAcount"),

@@ -176,6 +176,24 @@ namespace BelbeTix.Tests
         }
 
         [Fact]
+        public void QuickSaleBoxSellsATakeaway()
+        {
+            AddGood("可乐", "10");
+            main.initAssistantData();  // the goods types reloaded while the window is shown, as FrmGoods does
+            ToolStripTextBox box = (ToolStripTextBox)typeof(FrmMain).GetField("tstxt2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            ((DevComponents.DotNetBar.TabControl)main.Controls.Find("tabControl1", true)[0]).SelectedTabIndex = 2;
+            Application.DoEvents();
+            Assert.Same(main.Controls.Find("toolStrip2", true)[0], box.Control.Parent);
+            Assert.True(box.Control.Visible && box.Width > 0);
+
+            DBO.getInstance().GetExcuteSqlStr("update t_goods set good_no='G1'");
+            box.Text = "G1";
+            Call(main, "tstxt2_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Equal("1", Q("select acount from t_goods_out where good_name='可乐'"));
+            Assert.Equal("9", Q("select StorageAcount from t_goods where good_name='可乐'"));
+        }
+
+        [Fact]
         public void StockInIsRefusedForTheManager()
         {
             AddGood("可乐", "10");
