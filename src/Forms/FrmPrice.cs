@@ -36,9 +36,9 @@ namespace BelbeTix.Forms
             // Prices of desk types no desk uses any more are dropped first.
             GlobalControl.getInstance().deleteUnUsedPriceRecord();
             DataTable dt = GlobalControl.getInstance().getPriceDetail().Tables["myTable"];
+            object selected = cbDeskType.SelectedValue;  // read before the grid's reload selects its first type
             dgPrice.AutoGenerateColumns = false;
             dgPrice.DataSource = dt;
-            object selected = cbDeskType.SelectedValue;
             cbDeskType.SelectedIndexChanged -= cbDeskType_SelectedIndexChanged;
             cbDeskType.DisplayMember = "Descripte";
             cbDeskType.ValueMember = "Desk_type";

@@ -165,6 +165,7 @@ namespace BelbeTix.Forms
             this.Name = "FrmPriceDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "时段价格";
+            this.dgDetail.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDetail_CellEndEdit);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmPriceDetail_FormClosing);

@@ -40,6 +40,15 @@ namespace BelbeTix.Forms
         }
 
         /// <summary>
+        /// Each cell's edit is committed to its band as it ends: Mono's grid drops the pending edit
+        /// of a row left for the new row.
+        /// </summary>
+        private void dgDetail_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            BindingContext[dtBands].EndCurrentEdit();
+        }
+
+        /// <summary>
         /// The bands as modifyPriceDetailByDeskType takes them (type, step, start, end, Monday ..
         /// Sunday, Festival), or null after telling the user what is wrong.
         /// </summary>

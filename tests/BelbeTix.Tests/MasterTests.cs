@@ -226,23 +226,29 @@ namespace BelbeTix.Tests
         public void SetsBandsPriceAndFestivalAndChargesDeskOpenedAfterwards()
         {
             FrmPriceDetail.getInstance().BindData(type);
+            // Band 1 changed, then band 2 typed into the grid's blank new row, cell by cell as the keyboard does.
             Run(FrmPriceDetail.getInstance(), Steps(f =>
             {
-                DataTable bands = (DataTable)C<DataGridView>(f, "dgDetail").DataSource;
-                bands.Rows[0]["Time_end"] = "12:00";
-                bands.Rows[0]["Festival"] = "60";
-                DataRow r = bands.NewRow();
-                r["Time_start"] = "12:00"; r["Time_end"] = "23:59";
-                foreach (string day in new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" })
-                    r[day] = "30";
-                r["Festival"] = "60";
-                bands.Rows.Add(r);
+                DataGridView g = C<DataGridView>(f, "dgDetail");
+                Action<int, string, string> typeIn = (row, column, text) =>
+                {
+                    g.CurrentCell = g.Rows[row].Cells[column];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = text;
+                    g.NotifyCurrentCellDirty(true);
+                };
+                typeIn(0, "colTimeEnd", "12:00");
+                typeIn(0, "colFestival", "60");
+                typeIn(g.NewRowIndex, "colTimeStart", "12:00");
+                foreach (string column in new[] { "colTimeEnd", "colMonday", "colTuesday", "colWednesday", "colThursday", "colFriday", "colSaturday", "colSunday", "colFestival" })
+                    typeIn(g.CurrentCell.RowIndex, column, column == "colTimeEnd" ? "23:59" : column == "colFestival" ? "60" : "30");
             }, Press("btnSave")));
             // Today and yesterday are festivals, so the hour played is one even across midnight.
             FrmPrice.getInstance().bindData();
+            object chosen = null;
             Run(FrmPrice.getInstance(),
                 Steps(f => C<ComboBox>(f, "cbDeskType").SelectedValue = type, Set("txtPricePerGame", "15"), Set("txtAlertTime", "30"),
-                    Press("btnSave"), Press("btnFestival")),
+                    Press("btnSave"), f => chosen = C<ComboBox>(f, "cbDeskType").SelectedValue, Press("btnFestival")),
                 Steps(f => ((DateTimePicker)C<Control>(f, "dtpFes")).Value = DateTime.Now, Press("btnAdd"),
                     f => ((DateTimePicker)C<Control>(f, "dtpFes")).Value = DateTime.Now.AddDays(-1), Press("btnAdd")));
 
@@ -250,6 +256,7 @@ namespace BelbeTix.Tests
             Assert.Equal(new[] { "00:00-12:00", "12:00-23:59" }, detail.Rows.Cast<DataRow>().Select(r => r["Time_start"] + "-" + r["Time_end"]).ToArray());
             Assert.Equal("30.00", detail.Rows[1]["Monday"].ToString());
             Assert.Equal("第2时段", detail.Rows[1]["Time_Step"].ToString());
+            Assert.Equal(type, chosen.ToString());  // the type stays chosen after 保存价格
             DataRow price = GlobalControl.getInstance().getPriceByDeskType(type).Tables["myTable"].Rows[0];
             Assert.Equal("15.00", price["Price_per_game"].ToString());
             Assert.Equal("30", price["Default_alert_time"].ToString());
