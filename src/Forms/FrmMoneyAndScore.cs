@@ -32,7 +32,7 @@ namespace BelbeTix.Forms
             string cardNo = txtCardNo.Text.Trim();
             dgMoney.DataSource = GlobalControl.getInstance().getStoreMoneyHistory(DBO.SqlEscape(cardNo)).Tables["myTable"];
             string[,] headers = { { "card_no", "会员卡号" }, { "store_time", "充值时间" }, { "orignal_cash", "收取金额" }, { "real_cash", "充入金额" },
-                { "add_score", "赠送积分" }, { "add_times", "充入次数" }, { "add_timelong", "充入时长" }, { "extand_timelong", "延长期限" }, { "Emp_name", "经办人" } };
+                { "add_score", "赠送积分" }, { "add_times", "充入次数" }, { "add_timelong", "充入时长" }, { "extand_timelong", "延长期限" }, { "emp_name", "经办人" } };
             foreach (DataGridViewColumn col in dgMoney.Columns)
                 col.Visible = false;
             for (int i = 0; i < headers.GetLength(0); i++)

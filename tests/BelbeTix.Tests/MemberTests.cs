@@ -129,9 +129,17 @@ namespace BelbeTix.Tests
             Assert.Equal(2.0, double.Parse(Field("000002", "max_times")));
 
             int shown = -1;
-            using (new Dialogs(f => { shown = C<DataGridView>(f, "dgMoney").Rows.Count; f.DialogResult = DialogResult.OK; }))
+            string[] headers = null;
+            using (new Dialogs(f =>
+            {
+                DataGridView g = C<DataGridView>(f, "dgMoney");
+                shown = g.Rows.Count;
+                headers = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                f.DialogResult = DialogResult.OK;
+            }))
                 FrmMoneyAndScore.getInstance().ShowDialog();
             Assert.Equal(2, shown);
+            Assert.Contains("经办人", headers);
         }
 
         [Fact]
