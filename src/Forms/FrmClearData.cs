@@ -381,7 +381,7 @@ namespace BelbeTix.Forms
 
             // Nothing is deleted and no confirmation is shown unless the period passes
             // IsAllCheckout.
-            if (!IsAllCheckout())
+            if (!IsAllCheckout(bTime))
             {
                 ClsMsg.msgBox("警告", "请将所有桌台结账以后再清除营业数据,否则只能清除一周之前的数据", this);
                 return;
@@ -542,12 +542,11 @@ namespace BelbeTix.Forms
             }
         }
 
-        private bool IsAllCheckout()
+        private bool IsAllCheckout(DateTime bTime)
         {
             
-            // The one-week test reads the end picker rather than the period passed to clearData.
-            // For the preset buttons, the pickers still hold whatever they showed at that moment.
-            if (this.dtpEndDate.Value <= DateTime.Now.AddDays(-7))
+            // A period that ends more than a week ago may be cleared while desks are open.
+            if (bTime <= DateTime.Now.AddDays(-7))
             {
                 return true;
             }

@@ -85,6 +85,18 @@ namespace BelbeTix.Tests
                 FrmClearData.getInstance().ShowDialog();
             Assert.Equal("2", Q("select small_ticket_no from t_play"));
             Assert.Equal("0", Q("select count(*) from t_checkout_record"));
+
+            // 本月 while a desk is still open is refused: this month's finished play stays.
+            DateTime mid = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 15, 10, 0, 0);
+            DBO.getInstance().GetExcuteSqlStr("insert into t_play(small_ticket_no,desk_no,start_time,end_time,symbol) values('3','A1',?,?,'1')", mid, mid.AddHours(1));
+            DBO.getInstance().GetExcuteSqlStr("insert into t_play(small_ticket_no,desk_no,start_time,symbol) values('4','A2',?,'1')", DateTime.Now.AddHours(-1));
+            FrmClearData form = FrmClearData.getInstance();
+            using (Dialogs d = new Dialogs(f => Click(f, "btnThisMonth"), f => { f.FormClosed += delegate { form.BeginInvoke((Action)form.Close); }; f.DialogResult = DialogResult.OK; }))
+            {
+                form.ShowDialog();
+                Assert.Contains(d.Seen, s => s.Contains("请将所有桌台结账以后再清除营业数据"));
+            }
+            Assert.Equal("3", Q("select count(*) from t_play"));
         }
 
         [Fact]
