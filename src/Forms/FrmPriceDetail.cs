@@ -55,7 +55,6 @@ namespace BelbeTix.Forms
         private string[][] readBands()
         {
             dgDetail.EndEdit();
-            BindingContext[dtBands].EndCurrentEdit();   // a band typed into the new row is still pending
             System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
             foreach (DataRow row in dtBands.Rows)
             {
