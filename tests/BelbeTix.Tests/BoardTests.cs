@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
@@ -38,8 +37,7 @@ namespace BelbeTix.Tests
 
         void Call(string handler)
         {
-            typeof(FrmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(main, new object[] { null, EventArgs.Empty });
+            Ui.Call(main, handler, null, EventArgs.Empty);
         }
 
         /// <summary>Opens a desk the way FrmStartDesk does, started the given minutes ago.</summary>

@@ -34,12 +34,6 @@ namespace BelbeTix.Tests
             return Q("select small_ticket_no from t_play where desk_no=? and end_time is null", desk).Rows[0][0].ToString();
         }
 
-        static void Call(FrmMain main, string handler)
-        {
-            typeof(FrmMain).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(main, new object[] { null, EventArgs.Empty });
-        }
-
         static void StartDesk(string desk, string radio)
         {
             FrmStartDesk.getInstance().initData(desk, "台球", 6);
@@ -156,9 +150,9 @@ namespace BelbeTix.Tests
             DBO.getInstance().GetExcuteSqlStr("update t_play set start_time=? where end_time is null", DateTime.Now.AddHours(-1));
             FrmMain main = FrmMain.getInstance();
             // Under 已开台位 each checkout's refresh takes its row off the board while the loop runs.
-            Call(main, "btnShowOpened_Click");
+            Call(main, "btnShowOpened_Click", null, EventArgs.Empty);
             using (new Dialogs())
-                Call(main, "buttonX3_Click");
+                Call(main, "buttonX3_Click", null, EventArgs.Empty);
             foreach (string t in new[] { t1, t2 })
             {
                 DataRow p = Q("select * from t_play where small_ticket_no=?", t).Rows[0];

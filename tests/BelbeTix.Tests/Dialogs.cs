@@ -3,6 +3,7 @@ extern alias app;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace BelbeTix.Tests
@@ -64,6 +65,12 @@ namespace BelbeTix.Tests
         public static DataTable Q(string sql, params object[] v)
         {
             return app::BelbeTix.Controls.DBO.getInstance().GetReturnDataTable(sql, v);
+        }
+
+        /// <summary>Calls a method of the program's own, private ones too.</summary>
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
         public static T C<T>(Form f, string name) where T : Control

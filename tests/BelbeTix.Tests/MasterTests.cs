@@ -3,7 +3,6 @@ extern alias app;
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using app::BelbeTix.Controls;
 using app::BelbeTix.Forms;
@@ -62,8 +61,7 @@ namespace BelbeTix.Tests
         /// <summary>Calls a handler of the main window.</summary>
         static void Call(string handler)
         {
-            typeof(FrmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(FrmMain.getInstance(), new object[] { null, EventArgs.Empty });
+            Ui.Call(FrmMain.getInstance(), handler, null, EventArgs.Empty);
         }
 
         /// <summary>The batch checkout (一次性结账): every open desk goes through FrmBalance.</summary>

@@ -37,11 +37,6 @@ namespace BelbeTix.Tests
             return DBO.getInstance().GetExcuteScalar(sql, v);
         }
 
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
         /// <summary>Clicks a node of the main window's function tree, as the mouse does.</summary>
         void Node(string text)
         {
