@@ -119,8 +119,8 @@ namespace BelbeTix.Controls
         {
             // The cast truncates toward zero, so the integer part and the fraction carry the same
             // sign.
-            long intPart = (long)aNumber;
-            double decimalPart = Math.Round(aNumber - intPart, 2);
+            long intPart = (long)Math.Round(aNumber, 2);
+            double decimalPart = Math.Round(Math.Round(aNumber, 2) - intPart, 2);
             StringBuilder sb = new StringBuilder();
 
             if (intPart == 0 && decimalPart == 0)
