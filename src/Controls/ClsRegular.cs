@@ -11,11 +11,10 @@ namespace BelbeTix.Controls
     {
         private static string _IsAreInt = @"^[1-9]\d*$";
         /// <summary>
-        /// Without grouping, the anchors split across the alternation: the first branch has no end
-        /// anchor and the second has no start anchor, so a match anywhere inside the text is
-        /// enough.
+        /// The alternation is grouped so both anchors apply to each branch, and the whole text
+        /// must match.
         /// </summary>
-        private static string _IsAreFloat = @"^[1-9]\d*\.\d*|0\.\d*[1-9]\d*$";
+        private static string _IsAreFloat = @"^(?:[1-9]\d*\.\d*|0\.\d*[1-9]\d*)$";
         /// <summary>
         /// The pattern has no anchors, so IsMatch returns true when a dotted quad appears anywhere
         /// inside the text.
