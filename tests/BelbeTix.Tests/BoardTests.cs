@@ -118,8 +118,10 @@ namespace BelbeTix.Tests
             Select("A1");
             Call("tsmiPause_Click");
             Assert.Equal("1", Q("select state from t_room where desk_no='A1'").Rows[0][0].ToString());
-            // The pause began half an hour ago: only the first 30 minutes are charged.
-            X("update t_pause set pause_time=? where small_ticket_no=?", DateTime.Now.AddMinutes(-30), t);
+            // The pause began 30 minutes after the start: only those are charged, in 15-minute steps
+            // with no grace, so two whole steps and no third.
+            X("update t_price set time_unit='15'");
+            X("update t_pause set pause_time=? where small_ticket_no=?", DateTime.Parse(Play(t)["start_time"].ToString()).AddMinutes(30), t);
             main.btnRefresh_Click(null, null);
             Assert.Equal("10.00", Play(t)["desk_fare"].ToString());
             Assert.Equal("1", Play(t)["ispause"].ToString());

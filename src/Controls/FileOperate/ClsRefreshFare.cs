@@ -106,7 +106,7 @@ namespace BelbeTix.Controls.FileOperate
         }
         private string GetLockState(string _ticket)
         {
-            string sql = "select top 1 lock from t_play where small_ticket_no='" + EscapeSql(_ticket) + "' and symbol='" + EscapeSql(GlobalControl.symbol) + "'";
+            string sql = "select top 1 lock from t_play where small_ticket_no='" + EscapeSql(_ticket) + "' and symbol='" + EscapeSql(symbol) + "'";
             return DBO.getInstance().GetExcuteScalar(sql);
         }
         #region 刷新AA计数场地费
@@ -416,9 +416,9 @@ namespace BelbeTix.Controls.FileOperate
                 }
                 else//计时
                 {
-                    // Otherwise type is the charging unit in minutes. 60 / type is integer
-                    // division, so a unit of 45 gives 1 and the shown hourly rate equals fare.
-                    _price = 60 / int.Parse(type) * fare;
+                    // Otherwise type is the charging unit in minutes. 60 / type gives the units
+                    // per hour, so a unit of 45 makes the shown hourly rate 1.33 times fare.
+                    _price = 60.0 / int.Parse(type) * fare;
                     spanRate = _price.ToString("#0.00") + "/时";
                     unit = timeSpan.TotalHours.ToString("#0.00") + "时";
                     int length = (int)(timeSpan.TotalMinutes / double.Parse(type));
@@ -903,7 +903,7 @@ namespace BelbeTix.Controls.FileOperate
                     }
                     else
                     {
-                        if (mod >= time_unit_valid)
+                        if (mod > 0 && mod >= time_unit_valid)
                         {
                             length++;
                         }
