@@ -144,14 +144,14 @@ namespace BelbeTix.Controls
         public bool addEmp(string[] strPara)
         {
             string strsql = "";
-            strsql = "select * from t_emp where emp_name='" + strPara[0] + "' and symbol='" + symbol + "'";
+            strsql = "select * from t_emp where emp_name='" + quoteSqlText(strPara[0]) + "' and symbol='" + symbol + "'";
             if (DBO.getInstance().GetExcuteRead(strsql) == true)
             {
                 return false;
             }
             else
             {
-                strsql = "insert into t_Emp (emp_name,[Password],Cantact,symbol) values ('" + strPara[0] + "','" + strPara[1] + "','" + strPara[2] + "','" + symbol + "')";
+                strsql = "insert into t_Emp (emp_name,[Password],Cantact,symbol) values ('" + quoteSqlText(strPara[0]) + "','" + quoteSqlText(strPara[1]) + "','" + quoteSqlText(strPara[2]) + "','" + symbol + "')";
                 DBO.getInstance().GetExcuteSqlStr(strsql);
                 return true;
             }
@@ -936,17 +936,17 @@ namespace BelbeTix.Controls
             {
                 strsql = "select (select site_name from t_site where id=tc.create_site) as site_name,tc.*, tcl.name,te.emp_name from t_Card tc,(select * from t_emp union select * from t_emp_del) te,t_Card_Level tcl ";
                 if (IsAccess)
-                    strsql += "where CStr(tc.card_level)=CStr(tcl.card_level)  and CStr(tc.emp_id)=CStr(te.id) and tc.card_code='" + aPara + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
+                    strsql += "where CStr(tc.card_level)=CStr(tcl.card_level)  and CStr(tc.emp_id)=CStr(te.id) and tc.card_code='" + quoteSqlText(aPara) + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
                 else
-                    strsql += "where tc.card_level=tcl.card_level  and tc.emp_id=te.id and tc.card_code='" + aPara + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
+                    strsql += "where tc.card_level=tcl.card_level  and tc.emp_id=te.id and tc.card_code='" + quoteSqlText(aPara) + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
             }
             else if (type == "2")
             {
                 strsql = "select (select site_name from t_site where id=tc.create_site) as site_name,tc.*, tcl.name,te.emp_name from t_Card tc,(select * from t_emp union select * from t_emp_del) te,t_Card_Level tcl ";
                 if (IsAccess)
-                    strsql += "where CStr(tc.card_level)=CStr(tcl.card_level)  and CStr(tc.emp_id)=CStr(te.id) and tc.card_no='" + aPara + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
+                    strsql += "where CStr(tc.card_level)=CStr(tcl.card_level)  and CStr(tc.emp_id)=CStr(te.id) and tc.card_no='" + quoteSqlText(aPara) + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
                 else
-                    strsql += "where tc.card_level=tcl.card_level  and tc.emp_id=te.id and tc.card_no='" + aPara + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
+                    strsql += "where tc.card_level=tcl.card_level  and tc.emp_id=te.id and tc.card_no='" + quoteSqlText(aPara) + "' and tc.Card_no<>'-1' and tc.symbol=tcl.symbol and tc.symbol='" + symbol + "'";
             }
             return DBO.getInstance().GetReturnDataSet(strsql);
         }
@@ -1904,8 +1904,7 @@ namespace BelbeTix.Controls
             int outNewAcount;	//销售更改后数量
             int outNewStorageAcount;//库存更改后数量
 
-            strsql = "select inner_price from t_Goods where Good_name='" + goodname + "' and symbol='" + symbol + "'";
-            string inner_price = new DBO().GetExcuteScalar(strsql);
+            string inner_price = double.Parse(_innerPrice).ToString("#0.00");
 
             if (IsAccess)
             {
@@ -2214,7 +2213,7 @@ namespace BelbeTix.Controls
             else
             {
                 TimeSpan span = end_time - start_time;
-                fare1 = 60 / int.Parse(type) * fare;
+                fare1 = 60.0 / int.Parse(type) * fare;
                 //足部分钟数
                 int span1 = (int)(span.TotalMinutes / double.Parse(type));
                 //不足部分
@@ -3443,7 +3442,7 @@ namespace BelbeTix.Controls
                 else
                 {
                     TimeSpan span = End_time - Start_time;
-                    fare1 = 60 / int.Parse(type) * fare;
+                    fare1 = 60.0 / int.Parse(type) * fare;
                     infoPrice = fare1.ToString("#0.00") + "/时";
 
                     infoTime = span.TotalHours.ToString("#0.00") + "时";
@@ -3816,6 +3815,11 @@ namespace BelbeTix.Controls
                     if (tmp_restore_time != "")
                     {
                         start = DateTime.Parse(tmp_restore_time);
+                        if (i == dt.Rows.Count - 1)
+                        {
+                            sum_fare += getDeskFareBetweenTwoTimes(deskType, start, end);
+                            pause_time = pause_time.Add(end - start);
+                        }
                     }
                     else
                     {
@@ -3867,7 +3871,7 @@ namespace BelbeTix.Controls
             double allHireFare = double.Parse(getEquipmentFare(small_ticket_no, DateTime.Now)[0]);
             string strsql;
             strsql = "UPDATE t_Play SET Hire_fare='" + allHireFare.ToString("#0.00") + "' " +
-                    "WHERE Small_ticket_no='" + small_ticket_no + "' AND End_time IS NULL";
+                    "WHERE Small_ticket_no='" + small_ticket_no + "' AND End_time IS NULL and symbol='" + symbol + "'";
             DBO.getInstance().GetExcuteSqlStr(strsql);
             return allHireFare;
         }
@@ -4037,7 +4041,7 @@ namespace BelbeTix.Controls
                     else
                     {
                         //超过免费时间，要计费
-                        if (span3 >= time_unit_valid)
+                        if (span3 > 0 && span3 >= time_unit_valid)
                         {
                             span2++;
                         }
@@ -4241,10 +4245,20 @@ namespace BelbeTix.Controls
         public static void ValidateRecordTimeSpan()
         {
             string strsql = string.Empty;
-            strsql = "update t_room set state='2' where desk_no in (select desk_no from t_play where abs((iif(end_time is null, date(), end_time) - start_time)) > 16 and symbol='" + symbol + "')";
-            DBO.getInstance().GetExcuteSqlStr(strsql);
-            strsql = "update t_play set Orignal_cash='0.00',Real_cash='0.00',end_time=start_time+15 where abs((iif(end_time is null, date(), end_time) - start_time)) > 16 and symbol='" + symbol + "'";
-            DBO.getInstance().GetExcuteSqlStr(strsql);
+            if (IsAccess)
+            {
+                strsql = "update t_room set state='2' where desk_no in (select desk_no from t_play where abs((iif(end_time is null, date(), end_time) - start_time)) > 16 and symbol='" + symbol + "')";
+                DBO.getInstance().GetExcuteSqlStr(strsql);
+                strsql = "update t_play set Orignal_cash='0.00',Real_cash='0.00',end_time=start_time+15 where abs((iif(end_time is null, date(), end_time) - start_time)) > 16 and symbol='" + symbol + "'";
+                DBO.getInstance().GetExcuteSqlStr(strsql);
+            }
+            else
+            {
+                strsql = "update t_room set state='2' where desk_no in (select desk_no from t_play where abs(datediff(day, start_time, isnull(end_time, getdate()))) > 16 and symbol='" + symbol + "')";
+                DBO.getInstance().GetExcuteSqlStr(strsql);
+                strsql = "update t_play set Orignal_cash='0.00',Real_cash='0.00',end_time=dateadd(day, 15, start_time) where abs(datediff(day, start_time, isnull(end_time, getdate()))) > 16 and symbol='" + symbol + "'";
+                DBO.getInstance().GetExcuteSqlStr(strsql);
+            }
         }
 
         /// <summary>

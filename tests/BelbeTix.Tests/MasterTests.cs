@@ -176,7 +176,8 @@ namespace BelbeTix.Tests
             Run(FrmWaiter.getInstance(), Steps(Set("txtName", "李教练"), Set("txtFare", "60"), Set("txtBrokerage", "20"), Press("btnAdd"),
                 Set("txtFare", "80"), Press("btnModify")));
             FrmEquipment.getInstance().bindData();
-            Run(FrmEquipment.getInstance(), Steps(Set("txtName", "球杆"), Set("txtFareUnit", "0"), Set("txtFare", "5"), Set("txtFreeTime", "0"), Press("btnAdd")));
+            Run(FrmEquipment.getInstance(), Steps(Set("txtName", "球杆"), Set("txtFareUnit", "0"), Set("txtFare", "5"), Set("txtFreeTime", "0"), Press("btnAdd"),
+                Set("txtName", "球桌灯"), Set("txtFareUnit", "90"), Set("txtFare", "30"), Set("txtFreeTime", "0"), Press("btnAdd")));
             DataRow w = GlobalControl.getInstance().getWaiterByName("李教练").Tables["myTable"].Rows[0];
             Assert.Equal("80.00", w["Fare"].ToString());
             Assert.Equal("20.00", w["Brokerage"].ToString());
@@ -190,15 +191,20 @@ namespace BelbeTix.Tests
             IntPtr handle = desks.Handle;  // the list keeps a selection only once it has a window
             desks.Items.Cast<ListViewItem>().First(i => i.Text == "A1").Selected = true;
             C<DataGridView>(main, "dgWaiter").Rows[0].Selected = true;
-            C<DataGridView>(main, "dgEquipment").Rows[0].Selected = true;
             Call("buttonX18_Click");
-            Call("buttonX14_Click");
+            foreach (DataGridViewRow item in C<DataGridView>(main, "dgEquipment").Rows)
+            {
+                item.Selected = true;
+                Call("buttonX14_Click");
+            }
             DBO.getInstance().GetExcuteSqlStr("update t_waiter_play set start_time=? where small_ticket_no=?", DateTime.Now.AddMinutes(-60), t);
+            DBO.getInstance().GetExcuteSqlStr("update t_equipment_rent set start_time=? where name='球桌灯'", DateTime.Now.AddMinutes(-90));
             DataRow p = CheckoutAll(t);
             Assert.Equal("80.00", p["waiter_fare"].ToString());   // an hour at 80.00
-            Assert.Equal("5.00", p["hire_fare"].ToString());      // 5.00 a use
-            Assert.Equal("5.00", Q("select SumFare from t_equipment_rent where small_ticket_no=?", t).Rows[0][0].ToString());
-            Assert.InRange(double.Parse(p["real_cash"].ToString()), 105, 106);  // with an hour of desk at 20.00
+            Assert.Equal("35.00", p["hire_fare"].ToString());     // 5.00 a use, and an hour and a half at 30.00 a 90 minutes
+            Assert.Equal("5.00", Q("select SumFare from t_equipment_rent where name='球杆'").Rows[0][0].ToString());
+            Assert.Equal("30.00", Q("select SumFare from t_equipment_rent where name='球桌灯'").Rows[0][0].ToString());
+            Assert.InRange(double.Parse(p["real_cash"].ToString()), 135, 136);  // with an hour of desk at 20.00
         }
 
         [Fact]
