@@ -128,7 +128,13 @@ namespace BelbeTix.Forms {
                 return;
             }
             //检查升级方式是否只使用一种升级方式
-            if(double.Parse(txtUpgradeMoney.Text) > 0 && double.Parse(txtUpgradTime.Text) > 0) {
+            double upgradeMoney = 0, upgradeTime = 0;
+            if((txtUpgradeMoney.Text != "" && !double.TryParse(txtUpgradeMoney.Text, out upgradeMoney))
+                || (txtUpgradTime.Text != "" && !double.TryParse(txtUpgradTime.Text, out upgradeTime))) {
+                ClsMsg.msgBox("警告", "升级金额或升级时间只能是数字", this);
+                return;
+            }
+            if(upgradeMoney > 0 && upgradeTime > 0) {
                 ClsMsg.msgBox("警告", "只能使用一种升级方式", this);
                 return;
             }
