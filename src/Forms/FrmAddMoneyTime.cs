@@ -445,7 +445,7 @@ namespace BelbeTix.Forms
             if (e.KeyCode == Keys.Return)
             {
                 string cardNo = this.txtCardNo.Text.Replace("'", "''");
-                string strSql = "select (select site_name from t_site where id=t_card.create_site) as site_name,t_card.* from t_card where card_no='" + cardNo + "' or card_code='" + cardNo + "' and symbol='" + GlobalControl.symbol + "'";
+                string strSql = "select (select site_name from t_site where id=t_card.create_site) as site_name,t_card.* from t_card where (card_no='" + cardNo + "' or card_code='" + cardNo + "') and symbol='" + GlobalControl.symbol + "'";
                 DataSet set = DBO.getInstance().GetReturnDataSet(strSql);
                 if (set.Tables["myTable"].Rows.Count > 0)
                 {
@@ -457,7 +457,7 @@ namespace BelbeTix.Forms
                     }
                     else
                     {
-                        this.textBox1.Text = this.txtCardNo.Text;
+                        this.textBox1.Text = set.Tables["myTable"].Rows[0]["card_no"].ToString();
                         this.txtBalance.Text = double.Parse(set.Tables["myTable"].Rows[0]["max_times"].ToString()).ToString("#0.00");
                         this.txtName.Text = set.Tables["myTable"].Rows[0]["Member_name"].ToString();
                         this.txtSite.Text = set.Tables["myTable"].Rows[0]["site_name"].ToString();
