@@ -2662,6 +2662,7 @@ namespace BelbeTix.Forms
             string sFont = ClsOperateIni.IniReadValue("ticketPrinter", "font", sIniFilePath);
 
             string[] tmpFont = sFont.Split(',');
+            if (tmpFont.Length < 2) return;
             if (tmpFont.Length == 2)
             {
                 f = new Font(tmpFont[0], float.Parse(tmpFont[1]));
@@ -2970,7 +2971,7 @@ namespace BelbeTix.Forms
         {
             if (checkBox1.Checked)
             {
-                if (card_no != "" && card_no != "-1")
+                if (card_no != "" && card_no != "-1" && IsDeductCard())
                 {
 
                     new FrmDialog("警告", "使用了会员卡，并且该会员卡支持卡内扣除时，不能进行并单结算", "1").ShowDialog(this);
