@@ -111,9 +111,9 @@ namespace BelbeTix.Forms
                 // for the group.
                 sqlWaiterPlaySummaryReport += " select twp.name,sum(time_long) as time_long,sum(twp.fare) as myfare,sum(twp.brokerage) as mybrokerage,max(tw.fare) as fare,max(tw.brokerage) as brokerage ";
                 sqlWaiterPlaySummaryReport += " from t_waiter_play twp, t_waiter tw ";
-                // Waiter rows are pinned to symbol '1' rather than the current symbol. Sessions
-                // are chosen by start time here, unlike the detail report, which uses end time.
-                sqlWaiterPlaySummaryReport += " where twp.symbol=tw.symbol and tw.symbol='1' and twp.name=tw.name ";
+                // Waiter rows are limited to the current symbol. Sessions are chosen by start time
+                // here, unlike the detail report, which uses end time.
+                sqlWaiterPlaySummaryReport += " where twp.symbol=tw.symbol and tw.symbol='" + GlobalControl.symbol + "' and twp.name=tw.name ";
                 if (GlobalControl.IsAccess)
                 {
                     sqlWaiterPlaySummaryReport += " and twp.Start_time>#" + StartTime + "# AND twp.Start_time<#" + EndTime +
