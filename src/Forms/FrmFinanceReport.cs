@@ -289,9 +289,11 @@ namespace BelbeTix.Forms
         // 现金流水统计--全部
         private void fillCashReport_All(string empName)
         {
-            // Nothing in this method catches exceptions, so any parse or query failure before the
-            // end skips EndTransion.
+            // Nothing in this method catches exceptions; EndTransion still runs in the finally
+            // block when a parse or query fails.
             GlobalControl.StartTransion();
+            try
+            {
             ArrayList PrintTextArr = new ArrayList();
 
             string strsql = "";
@@ -711,7 +713,11 @@ namespace BelbeTix.Forms
 
             SetCurrentDataGird(dgTextReport, fillDataTable(PrintTextArr));
             SetTimeArea("从" + StartTime.ToString() + "  到 " + EndTime.ToString() + "  〖" + empName + "〗");
-            GlobalControl.EndTransion();
+            }
+            finally
+            {
+                GlobalControl.EndTransion();
+            }
         }
 
         //判断该单是否已经结账
