@@ -425,9 +425,9 @@ namespace BelbeTix.Forms
         {
             string resultStr = ClsOperateIni.IniReadValue("checkout", "goodOuterTime", mainIniPath);
             string ssql = "";
-            // This parse throws if the stored checkout time is empty or malformed. The value is
-            // parsed and then not used in the query.
-            DateTime checkoutTime = System.DateTime.Parse(resultStr);
+            // An empty stored checkout time falls back to the current time, and a malformed one
+            // still makes the parse throw. The value is parsed and then not used in the query.
+            DateTime checkoutTime = resultStr == "" ? System.DateTime.Now : System.DateTime.Parse(resultStr);
             // Unchecked takeaway sales are rows with no desk ticket and no checkout time, limited
             // to the current symbol.
             ssql = "select Ticket_out_sale,Sale_time,Good_name,Buy_price,Inner_price,Acount,Fare from t_goods_out where symbol='" + escapeSqlText(GlobalControl.symbol) + "' and small_ticket_no is null and checkouttime is null";
@@ -592,9 +592,8 @@ namespace BelbeTix.Forms
                 return;
             }
 
-            // Rows.Count is checked but not the selected rows, so SelectedRows[0] throws when rows
-            // exist and none is selected.
-            if (dgWaiterPlay.Rows.Count < 1)
+            // With no selected row there is no coach session to end, so the handler returns.
+            if (dgWaiterPlay.SelectedRows.Count < 1)
             {
                 return;
             }
