@@ -159,9 +159,10 @@ namespace BelbeTix.Forms
         {
             string sAutoRate = SaveConfig.GetValueByNode(xmlFilePath, "//root//server//AutoBackupRate");
             int Rate = 15;
-            // TryParse writes to Rate even when parsing fails, so the 15 above only holds when the
-            // node parses.
-            int.TryParse(sAutoRate, out Rate);
+            // TryParse writes to Rate even when parsing fails, so the 15 is set again when the
+            // node does not parse.
+            if (!int.TryParse(sAutoRate, out Rate))
+                Rate = 15;
 
             // Minutes from the backup config turned into timer milliseconds. Example: 15 gives 15
             // * 60 * 1000 = 900000 ms.
@@ -650,8 +651,8 @@ namespace BelbeTix.Forms
                                 return;
                         }
 
-                        // The clear-data dialog is shown from a separate thread, so this click
-                        // handler returns at once.
+                        // The clear-data dialog is requested from a separate thread and shown on
+                        // the UI thread, so this click handler returns at once.
                         Thread t = new Thread(clearPlayData);
                         t.Start();
                         break;
@@ -839,7 +840,7 @@ namespace BelbeTix.Forms
 
         private void clearPlayData()
         {
-            FrmClearData.getInstance().ShowDialog();
+            this.Invoke(new MethodInvoker(delegate { FrmClearData.getInstance().ShowDialog(); }));
         }
         private void sfd_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
