@@ -87,7 +87,7 @@ namespace BelbeTix.Forms
                     sqlStr = sqlStr + "values('" + returnDataTable.Rows[0]["Card_no"] + "','" + EscapeSql(this.txtOldPwd.Text) + "','" + EscapeSql(this.txtNewPwd.Text) + "','" + GlobalControl.Emp_id + "','" + DateTime.Now + "','" + GlobalControl.symbol + "')";
                 }
                 DBO.getInstance().GetExcuteSqlStr(sqlStr);
-                sqlStr = "UPDATE t_Card SET [Password]='" + EscapeSql(this.txtNewPwd.Text) + "' WHERE (Card_no='" + EscapeSql(this.txtCardNo.Text) + "' or card_code='" + EscapeSql(this.txtCardNo.Text) + "')";
+                sqlStr = "UPDATE t_Card SET [Password]='" + EscapeSql(this.txtNewPwd.Text) + "' WHERE Card_no='" + EscapeSql(this.txtCardNo.Text) + "' and symbol='" + GlobalControl.symbol + "'";
                 DBO.getInstance().GetExcuteSqlStr(sqlStr);
                 new FrmDialog("提示", "密码修改成功", "1").ShowDialog();
                 base.Close();
