@@ -328,11 +328,11 @@ namespace BelbeTix.Forms
             sqlStr = "select good_name,sum(acount) as acount from t_goods_out ";
             if (GlobalControl.IsAccess)
             {
-                sqlStr = sqlStr + "where checkouttime>#" + Start_time + "# and emp_id is not null group by good_name";
+                sqlStr = sqlStr + "where checkouttime>#" + Start_time + "# and emp_id is not null and symbol='" + sqlEscape(GlobalControl.symbol) + "' group by good_name";
             }
             else
             {
-                sqlStr = sqlStr + "where checkouttime>'" + Start_time + "' and emp_id is not null group by good_name";
+                sqlStr = sqlStr + "where checkouttime>'" + Start_time + "' and emp_id is not null and symbol='" + sqlEscape(GlobalControl.symbol) + "' group by good_name";
             }
             dtGoodsOut = DBO.getInstance().GetReturnDataTable(sqlStr);
             int j = dtGoodsOut.Rows.Count;
@@ -376,7 +376,7 @@ namespace BelbeTix.Forms
             sqlStr = sqlStr + "left join ";
             // Goods lines with no employee are treated as not yet checked out; a product appears
             // once per matching line because of the left join.
-            sqlStr = sqlStr + "(select * from t_goods_out where emp_id is null and symbol='1') as tgo ";
+            sqlStr = sqlStr + "(select * from t_goods_out where emp_id is null and symbol='" + sqlEscape(GlobalControl.symbol) + "') as tgo ";
             sqlStr = sqlStr + "on ";
             sqlStr = sqlStr + "tg.good_name=tgo.good_name";
             dtGoodsStorage = DBO.getInstance().GetReturnDataTable(sqlStr);
@@ -595,6 +595,7 @@ namespace BelbeTix.Forms
             // The ini font value is "name,size" or "name,size,style", where several styles are
             // joined with '|' because ',' already separates the fields.
             string[] fontSet = sFont.Split(',');
+            if (fontSet.Length < 2) return;
             if (fontSet.Length == 2)
             {
                 f = new Font(fontSet[0], float.Parse(fontSet[1]));
@@ -710,7 +711,7 @@ namespace BelbeTix.Forms
             string sqlStr = "update t_Handover set End_time=#" + System.DateTime.Now 
                 + "#,HeaderData='"+sqlEscape(sHeaderData)+"',RevenueData='"+sqlEscape(sRevenueData)+"',NewCardsData='"
                 +sqlEscape(sNewCardsData)+"',GoodsOutData='"+sqlEscape(sGoodsOutData)+"',GoodsStorageData='"+sqlEscape(sGoodsStorageData)+"',CheckOutData='"
-                +sqlEscape(sCheckOutData)+"',EndData='"+sqlEscape(sEndData)+"'  where End_time is null and symbol='"+sqlEscape(GlobalControl.symbol)+"'";
+                +sqlEscape(sCheckOutData)+"',EndData='"+sqlEscape(sEndData)+"'  where End_time is null and Emp_id='"+sqlEscape(GlobalControl.Emp_id)+"' and symbol='"+sqlEscape(GlobalControl.symbol)+"'";
             // SQL Server wants a quoted date, so the Access statement built above is replaced
             // completely.
             if (!GlobalControl.IsAccess)//sql server
@@ -718,7 +719,7 @@ namespace BelbeTix.Forms
                 sqlStr = "update t_Handover set End_time='" + System.DateTime.Now
                 + "',HeaderData='" + sqlEscape(sHeaderData) + "',RevenueData='" + sqlEscape(sRevenueData) + "',NewCardsData='"
                 + sqlEscape(sNewCardsData) + "',GoodsOutData='" + sqlEscape(sGoodsOutData) + "',GoodsStorageData='" + sqlEscape(sGoodsStorageData) + "',CheckOutData='"
-                + sqlEscape(sCheckOutData) + "',EndData='" + sqlEscape(sEndData) + "'  where End_time is null and symbol='" + sqlEscape(GlobalControl.symbol) + "'";
+                + sqlEscape(sCheckOutData) + "',EndData='" + sqlEscape(sEndData) + "'  where End_time is null and Emp_id='" + sqlEscape(GlobalControl.Emp_id) + "' and symbol='" + sqlEscape(GlobalControl.symbol) + "'";
             }
             DBO.getInstance().GetExcuteSqlStr(sqlStr);
             GlobalControl.getInstance().writeEventLog("收银员【" + GlobalControl.UserName + "】交接班退出");
