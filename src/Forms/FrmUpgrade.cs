@@ -129,7 +129,7 @@ namespace BelbeTix.Forms
                     // Say the thresholds are 5000, 2000 and 500 and a card has spent 3000. It is
                     // checked against 2000 first and moved to that level, unless it is already
                     // there.
-                    if (consumeFare >= comLevel)//达到升级条件了
+                    if (consumeFare >= comLevel || cardLevel == comLvlLevel)//达到升级条件了
                     {
                         if (cardLevel != comLvlLevel)//暂时还不是这个级别卡
                         {
@@ -191,7 +191,7 @@ namespace BelbeTix.Forms
 
                     // This follows the same highest-first rule as the money path: continue tries
                     // lower levels, and break ends the search for this card.
-                    if (usedTime >= comLevel)//达到升级条件了
+                    if (usedTime >= comLevel || cardLevel == comLvlLevel)//达到升级条件了
                     {
                         if (cardLevel != comLvlLevel)//暂时还不是这个级别卡
                         {
@@ -267,7 +267,7 @@ namespace BelbeTix.Forms
                         txtContent.Text += "会员卡[" + cardNo + "]已经过期\r\n\r\n";
                         // State '2' marks an expired card, and the renewal pass below turns it
                         // back to '1'.
-                        sqlStr = "update t_card set state='2' where card_no='" + SqlText(cardNo) + "'";
+                        sqlStr = "update t_card set state='2' where card_no='" + SqlText(cardNo) + "' and symbol='" + SqlText(GlobalControl.symbol) + "'";
                         DBO.getInstance().GetExcuteSqlStr(sqlStr);
                         expiredNum++;
                     }
@@ -287,7 +287,7 @@ namespace BelbeTix.Forms
             {
                 if (dtExpired.Rows[i]["state"].ToString() == "2")
                 {
-                    sqlStr = "update t_card set state='1' where card_no='" + SqlText(dtExpired.Rows[i]["Card_no"].ToString()) + "'";
+                    sqlStr = "update t_card set state='1' where card_no='" + SqlText(dtExpired.Rows[i]["Card_no"].ToString()) + "' and symbol='" + SqlText(GlobalControl.symbol) + "'";
                     DBO.getInstance().GetExcuteSqlStr(sqlStr);
                 }
             }

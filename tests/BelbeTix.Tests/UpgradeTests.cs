@@ -66,14 +66,17 @@ namespace BelbeTix.Tests
         {
             string basic = Level("普通卡", "0", "1");
             string silver = Level("银卡", "100", "1");
-            Level("金卡", "500", "0");
+            string gold = Level("金卡", "500", "0");
             Card("000001", basic);
             Card("000002", basic);
+            Card("000003", gold);   // given by hand, above what its spending earns
             Sql("update t_card set Sum_desk_fare='600' where card_no='000001'");
             Sql("update t_card set Sum_desk_fare='50' where card_no='000002'");
+            Sql("update t_card set Sum_desk_fare='300' where card_no='000003'");
             Run();
             Assert.Equal(silver, Field("000001", "card_level"));
             Assert.Equal(basic, Field("000002", "card_level"));
+            Assert.Equal(gold, Field("000003", "card_level"));
         }
     }
 }
