@@ -190,8 +190,10 @@ namespace BelbeTix.Forms
             string[] itemArray;
             itemArray = ss.Split(',');
             FontStyle fstyle;
-            // With one field or more than three, the branches below index or parse fields that may
-            // not fit that format.
+            // With fewer than two fields the preview keeps its current font. With more than three,
+            // the branches below index or parse fields that may not fit that format.
+            if (itemArray.Length < 2)
+                return;
             if (itemArray.Length == 2)
                 f = new Font(itemArray[0], float.Parse(itemArray[1]));
             else
@@ -349,14 +351,15 @@ namespace BelbeTix.Forms
         private void btnConfirm_Click(object sender, EventArgs e)
         {
             string aaa = ClsOperateIni.IniReadValue("checkout", "goodOuterTime", iniFilePath);
-            DateTime dt=DateTime.Parse(aaa);
+            DateTime dt;
+            DateTime.TryParse(aaa, out dt);
             string sqlstr = "";
             // Access needs dates wrapped in #...#, while the other database takes them as a quoted
             // string.
             if (BelbeTix.Controls.GlobalControl.IsAccess)
                 sqlstr = "update t_goods_out set CheckoutTime=#" + DateTime.Now + "#,emp_id='" + sqlEscape(BelbeTix.Controls.GlobalControl.Emp_id) + "' where small_ticket_no is null and CheckoutTime is null and symbol='" + sqlEscape(BelbeTix.Controls.GlobalControl.symbol) +"'";
             else
-                sqlstr = "update t_goods_out set CheckoutTime='" + DateTime.Now + "' ,Emp_id='" + sqlEscape(BelbeTix.Controls.GlobalControl.Emp_id) + "' where small_ticket_no is null and symbol='" + sqlEscape(BelbeTix.Controls.GlobalControl.symbol) + "'";
+                sqlstr = "update t_goods_out set CheckoutTime='" + DateTime.Now + "' ,Emp_id='" + sqlEscape(BelbeTix.Controls.GlobalControl.Emp_id) + "' where small_ticket_no is null and CheckoutTime is null and symbol='" + sqlEscape(BelbeTix.Controls.GlobalControl.symbol) + "'";
             BelbeTix.Controls.DBO.getInstance().GetExcuteSqlStr(sqlstr);
             // The checkout time is recorded in Main.ini only after the update has run.
             ClsOperateIni.IniWriteValue("checkout", "goodOuterTime", DateTime.Now.ToString(), iniFilePath);
