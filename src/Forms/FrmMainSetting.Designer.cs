@@ -449,8 +449,8 @@ namespace BelbeTix.Forms
         }
 
         /// <summary>
-        /// The 28 top-level permissions, read and written by position in FrmMainSetting.2/.3:
-        /// nodes 0 and 2-7 have three children (add, modify, delete), node 1 has two.
+        /// The 28 top-level permissions, read and written by position in initPermissionsSet and
+        /// buttonX14_Click: nodes 0 and 2-7 have three children (add, modify, delete), node 1 has two.
         /// </summary>
         private static TreeView PermissionTree()
         {

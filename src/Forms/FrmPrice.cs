@@ -73,7 +73,7 @@ namespace BelbeTix.Forms
         }
 
         /// <summary>
-        /// Alert methods: 0 alert only, 1 pause the desk, 2 check out (FrmMain.4.cs).
+        /// Alert methods: 0 alert only, 1 pause the desk, 2 check out (FrmMain.AlertsAndBackup.cs).
         /// </summary>
         private static int methodIndex(string method)
         {
