@@ -350,9 +350,6 @@ namespace BelbeTix.Forms
         /// <param name="e"></param>
         private void btnConfirm_Click(object sender, EventArgs e)
         {
-            string aaa = ClsOperateIni.IniReadValue("checkout", "goodOuterTime", iniFilePath);
-            DateTime dt;
-            DateTime.TryParse(aaa, out dt);
             string sqlstr = "";
             // Access needs dates wrapped in #...#, while the other database takes them as a quoted
             // string.
