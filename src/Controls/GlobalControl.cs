@@ -3729,8 +3729,8 @@ namespace BelbeTix.Controls
                 string desk_no = dt.Rows[i]["Desk_no"].ToString();					//桌位号
                 DateTime start = DateTime.Parse(dt.Rows[i]["Start_time"].ToString());//开台时间
                 DateTime end = DateTime.Now;										//结束时间
-                double deskFare = refreshGoodFare(small_ticket_no);
-                double goodFare = refreshWaiterFare(small_ticket_no);
+                double goodFare = refreshGoodFare(small_ticket_no);
+                double waiterFare = refreshWaiterFare(small_ticket_no);
                 double hireFare = refreshHireFare(small_ticket_no);
                 double combineFare = refreshCombineFare(small_ticket_no);
                 double originalcash = 0;
@@ -3747,7 +3747,7 @@ namespace BelbeTix.Controls
                         sum_fare = refreshRoundDeskFare(small_ticket_no, desk_no);
                         break;
                 }
-                originalcash = sum_fare + goodFare + hireFare + combineFare + deskFare;
+                originalcash = sum_fare + waiterFare + hireFare + combineFare + goodFare;
                 strsql = "UPDATE t_Play SET Orignal_cash='" + originalcash.ToString("#0.00") + "' WHERE Small_ticket_no='" + small_ticket_no + "' AND End_time IS NULL and symbol='" + symbol + "'";
                 DBO.getInstance().GetExcuteSqlStr(strsql);
             }
