@@ -129,23 +129,23 @@ namespace BelbeTix.Forms
                 string aaNo = item.aaNo;
                 string alertMethod = item.alertMethod; //money / time
 
-                string arrStr = "";
-                string memberBirthStr = "";
+                string deskText = "";
+                string alertText = "";
                 string memberId = "";
                 if (aaNo == "")
                 {
-                    arrStr = deskNo;
+                    deskText = deskNo;
                 }
                 else
                 {
-                    arrStr = deskNo + "-" + aaNo;
+                    deskText = deskNo + "-" + aaNo;
                 }
 
                 DateTime alertTime = item.dtAlertTime;
 
-                memberBirthStr = "[" + arrStr + "]" + warningTxt;
+                alertText = "[" + deskText + "]" + warningTxt;
 
-                ListViewItem lvi = new ListViewItem(new[] { memberBirthStr });
+                ListViewItem lvi = new ListViewItem(new[] { alertText });
                 lvi.ImageIndex = 24;
                 if (warningTxt == "会员生日")
                 {
