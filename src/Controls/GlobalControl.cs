@@ -3793,12 +3793,12 @@ namespace BelbeTix.Controls
             string strsql = "SELECT Pause_time,Restore_time FROM t_Pause WHERE Pause_time >#" + start + "# AND Small_ticket_no='" + small_ticket_no + "' and symbol='" + symbol + "' ORDER BY Pause_time asc";
 
             DataTable dt = DBO.getInstance().GetReturnDataTable(strsql);
-            TimeSpan pause_time = new TimeSpan();
+            TimeSpan play_time = new TimeSpan();
             strsql = "SELECT Desk_type FROM t_Room WHERE Desk_no='" + desk_no + "' and symbol='" + symbol + "'";
             string deskType = DBO.getInstance().GetExcuteScalar(strsql);
             if (dt.Rows.Count < 1)
             {
-                pause_time = end - start;
+                play_time = end - start;
                 sum_fare += getDeskFareBetweenTwoTimes(deskType, start, end);
 
             }
@@ -3810,15 +3810,15 @@ namespace BelbeTix.Controls
                     DateTime paust = DateTime.Parse(dt.Rows[i]["Pause_time"].ToString());//暂停时间
                     sum_fare += getDeskFareBetweenTwoTimes(deskType, start, paust);
                     string tmp_restore_time = dt.Rows[i]["Restore_time"].ToString();  //恢复时间
-                    TimeSpan pause_time1 = paust - start;
-                    pause_time = pause_time.Add(pause_time1);
+                    TimeSpan play_time1 = paust - start;
+                    play_time = play_time.Add(play_time1);
                     if (tmp_restore_time != "")
                     {
                         start = DateTime.Parse(tmp_restore_time);
                         if (i == dt.Rows.Count - 1)
                         {
                             sum_fare += getDeskFareBetweenTwoTimes(deskType, start, end);
-                            pause_time = pause_time.Add(end - start);
+                            play_time = play_time.Add(end - start);
                         }
                     }
                     else
@@ -3828,7 +3828,7 @@ namespace BelbeTix.Controls
                 }
 
             }
-            strsql = "UPDATE t_Play SET Desk_fare='" + sum_fare.ToString("#0.00") + "',Total_play_time='" + pause_time.TotalMinutes.ToString("#0") + "' " +
+            strsql = "UPDATE t_Play SET Desk_fare='" + sum_fare.ToString("#0.00") + "',Total_play_time='" + play_time.TotalMinutes.ToString("#0") + "' " +
                     " WHERE Small_ticket_no='" + small_ticket_no + "' AND End_time IS NULL and symbol='" + symbol + "'";
             DBO.getInstance().GetExcuteSqlStr(strsql);
             return sum_fare;
