@@ -119,8 +119,9 @@ namespace BelbeTix.Controls
         {
             // The cast truncates toward zero, so the integer part and the fraction carry the same
             // sign.
-            long intPart = (long)Math.Round(aNumber, 2);
-            double decimalPart = Math.Round(Math.Round(aNumber, 2) - intPart, 2);
+            double rounded = Math.Round(aNumber, 2);
+            long intPart = (long)rounded;
+            double decimalPart = Math.Round(rounded - intPart, 2);
             StringBuilder sb = new StringBuilder();
 
             if (intPart == 0 && decimalPart == 0)
