@@ -72,8 +72,8 @@ namespace BelbeTix.Forms
 
         private void lightTest()
         {
-            // enableStartBtn toggles the button, so the calls must stay paired: this one disables
-            // it and the one after the loop re-enables it.
+            // enableStartBtn toggles the button: this call disables it. After the loop the button is
+            // enabled outright, as shut-all may have enabled it already.
             enableStartBtn();
             // True means the test is running. Shut-all and closing set it to false, which ends the
             // loop after the current step.
@@ -91,7 +91,7 @@ namespace BelbeTix.Forms
                 iStart++;
             }
             this.Invoke((MethodInvoker)delegate { msgBox("测试结束", "提示"); });
-            enableStartBtn();
+            this.Invoke((MethodInvoker)delegate { btnStart.Enabled = true; });
         }
 
         private void enableStartBtn()

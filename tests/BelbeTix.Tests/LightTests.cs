@@ -47,5 +47,32 @@ namespace BelbeTix.Tests
         {
             Assert.Contains(Run("1", "1").Seen, s => s.Contains("测试结束"));
         }
+
+        [Fact]
+        public void ShutAllDuringARunLeavesStartUsable()
+        {
+            FrmLightTest light = new FrmLightTest();
+            bool enabled = false;
+            Dialogs d = new Dialogs(
+                f => f.BeginInvoke((Action)(() =>
+                {
+                    C<TextBox>(f, "txtStart").Text = "1"; C<TextBox>(f, "txtEnd").Text = "1"; C<TextBox>(f, "txtSplite").Text = "3";
+                    C<Button>(f, "btnStart").PerformClick();
+                    After(1500, () => C<Button>(f, "btnShutAll").PerformClick());
+                })),
+                Dialogs.Close(DialogResult.OK),
+                f => { f.DialogResult = DialogResult.OK; After(500, () => { enabled = C<Button>(light, "btnStart").Enabled; light.Close(); }); });
+            light.ShowDialog();
+            d.Dispose();
+            Assert.Contains(d.Seen, s => s.Contains("全部关闭执行结束"));
+            Assert.True(enabled);
+        }
+
+        static void After(int ms, Action a)
+        {
+            Timer t = new Timer { Interval = ms };
+            t.Tick += delegate { t.Stop(); a(); };
+            t.Start();
+        }
     }
 }
