@@ -663,9 +663,9 @@ namespace BelbeTix.Forms
                             return;
                         }
 
-                        string sql = "select * from t_goods_out where emp_id is null";
-                        // Any goods-out row without an employee counts as unsettled and blocks the
-                        // reset.
+                        string sql = "select * from t_goods_out where emp_id is null and symbol='" + GlobalControl.symbol + "'";
+                        // Any goods-out row of this symbol without an employee counts as unsettled
+                        // and blocks the reset.
                         if (DBO.getInstance().GetExcuteRead(sql)==true)
                         {
                             ClsMsg.msgBox("警告", "存在没有结账的商品，不能执行此操作");
@@ -817,12 +817,11 @@ namespace BelbeTix.Forms
                 sql = "update t_goods set StorageAcount='0',SaleAcount='0',IncomeAcount='0' where symbol='" + GlobalControl.symbol + "'";
                 DBO.getInstance().GetExcuteSqlStr(sql);
 
-                // These two deletes have no symbol filter, so they remove in and out rows of every
-                // symbol.
-                sql = "delete from t_goods_in";
+                // The in and out rows of this symbol go with its stock.
+                sql = "delete from t_goods_in where symbol='" + GlobalControl.symbol + "'";
                 DBO.getInstance().GetExcuteSqlStr(sql);
 
-                sql = "delete from t_goods_out";
+                sql = "delete from t_goods_out where symbol='" + GlobalControl.symbol + "'";
                 DBO.getInstance().GetExcuteSqlStr(sql);
 
                 new FrmDialog("商品库存清零", "清除成功", "1").ShowDialog();

@@ -222,13 +222,17 @@ namespace BelbeTix.Tests
             using (new Dialogs(Dialogs.Close(DialogResult.Cancel)))
                 Node("商品库存清零");
             Assert.Equal("15", Q("select StorageAcount from t_goods"));
+            // Another site's rows, its unpaid sale too, neither block this site's reset nor go with it.
+            DBO.getInstance().GetExcuteSqlStr("insert into t_goods_in(good_name,IncomeAcount,symbol) values('可乐','3','2')");
+            DBO.getInstance().GetExcuteSqlStr("insert into t_goods_out(good_name,acount,symbol) values('可乐','1','2')");
             using (Dialogs d = new Dialogs(Dialogs.Close(DialogResult.OK)))
             {
                 Node("商品库存清零");
                 Assert.Contains(d.Seen, s => s.Contains("清除成功"));
             }
             Assert.Equal("0", Q("select StorageAcount from t_goods"));
-            Assert.Equal("0", Q("select count(*) from t_goods_in"));
+            Assert.Equal("1", Q("select count(*) from t_goods_in"));
+            Assert.Equal("1", Q("select count(*) from t_goods_out"));
         }
 
         [Fact]
